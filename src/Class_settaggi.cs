@@ -9,7 +9,7 @@ using System.Net.NetworkInformation;
 namespace sistemi_lite_free
 {
     /// <summary>
-    /// Holds the fixed server addresses the app reads results from.
+    /// Holds the server addresses the app reads results from.
     /// </summary>
     class Class_settaggi
     {
@@ -24,11 +24,14 @@ namespace sistemi_lite_free
          * link risultati
          */
 
-        public readonly static String link_estrazione = "https://studio.example/api/estrazione.php";
+        // SISTEMI_API points the links at another server (e.g. http://127.0.0.1:8080/api).
+        readonly static String link_base = Environment.GetEnvironmentVariable("SISTEMI_API") ?? "https://studio.example/api";
+
+        public readonly static String link_estrazione = link_base + "/estrazione.php";
         /// <summary>
         /// Read-only static fields, shared by every caller without an instance.
         /// </summary>
-        public readonly static String link_archivio = "https://studio.example/api/archivio.php";
-        public readonly static String link_statistiche = "https://studio.example/api/statistiche_vecchie/sta_super.php";
+        public readonly static String link_archivio = link_base + "/archivio.php";
+        public readonly static String link_statistiche = link_base + "/statistiche_vecchie/sta_super.php";
     }
 }

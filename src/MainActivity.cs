@@ -260,6 +260,7 @@ namespace sistemi_lite_free {
         private void operazioni() {
             Thread th = new Thread(() => {
                 crea_cartelle();
+                RunOnUiThread(() => resume_errori());
                 scrivi_archivio_nella_cartella();
                 remoto();
             });
