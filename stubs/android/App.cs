@@ -21,7 +21,7 @@ namespace Android.App
     public class Activity : ContextThemeWrapper
     {
         internal View Content;
-        internal bool Finished;
+        internal bool Finished, Resumed;
 
         public LayoutInflater LayoutInflater => new LayoutInflater(this);
 
@@ -36,8 +36,8 @@ namespace Android.App
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
         internal void PerformCreate() => OnCreate(null);
-        internal void PerformResume() => OnResume();
-        internal void PerformPause() => OnPause();
+        internal void PerformResume() { Resumed = true; OnResume(); }
+        internal void PerformPause() { Resumed = false; OnPause(); }
         internal void PerformDestroy() => OnDestroy();
 
         public bool RequestWindowFeature(WindowFeatures featureId) => true;

@@ -134,7 +134,7 @@ namespace AndroidHost
         {
             if (!OnUiThread) { Post(() => StartActivity(intent)); return; }
             if (intent.Component == null) { Print(Describe(intent)); return; }
-            Top?.PerformPause();
+            if (Top?.Resumed == true) Top.PerformPause();
             var activity = (Activity)Activator.CreateInstance(intent.Component);
             stack.Add(activity);
             activity.PerformCreate();
@@ -158,7 +158,7 @@ namespace AndroidHost
             if (activity.Finished) return;
             activity.Finished = true;
             bool wasTop = activity == Top;
-            if (stack.Contains(activity) && wasTop) activity.PerformPause();
+            if (activity.Resumed) activity.PerformPause();
             activity.PerformDestroy();
             stack.Remove(activity);
             if (wasTop && Top != null) Top.PerformResume();
