@@ -155,7 +155,7 @@ namespace sistemi_lite_free
                     act.StartActivity(typeof(Activity_sistema25));
                     break;
                 case "sistema 30":
-                    Activity_sistema25.carica = true;
+                    Activity_sistema30.carica = true;
                     act.StartActivity(typeof(Activity_sistema30));
                     break;
                 case "sistema personalizzato 15":

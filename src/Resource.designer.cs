@@ -2100,6 +2100,10 @@ namespace sistemi_lite_free
 			public const int valnevel_facebook = 2131428945;
 			public const int versione_pro = 2131428946;
 			public const int voce = 2131428947;
+			public const int linear_test = 2131428948;
+			public const int linear_vincite = 2131428949;
+			public const int editText_anno_test = 2131428950;
+			public const int listView_vincite = 2131428951;
 			
 			static Id()
 			{

@@ -584,7 +584,7 @@ namespace sistemi_lite_free.sistemi
 			Class_elaboratore_combinazioni class_elaboratore_combinazioni = new Class_elaboratore_combinazioni();
 			// The cost, risk and stake labels are parsed back to integers. This relies on their
 			// handlers having filled them in OnCreate, 1 at the least.
-			flag = class_elaboratore_combinazioni.elabora(Class_elaboratore_combinazioni.tipo_sist.sistema_25, Convert.ToInt32(text_costo.Text), Convert.ToInt32(text_rischio.Text), Convert.ToInt32(text_giocata.Text), gruppo_numeri, gruppo_numeri2, gruppo_numeri3, gruppo_numeri4, gruppo_numeri5);
+			flag = class_elaboratore_combinazioni.elabora(Class_elaboratore_combinazioni.tipo_sist.sistema_30, Convert.ToInt32(text_costo.Text), Convert.ToInt32(text_rischio.Text), Convert.ToInt32(text_giocata.Text), gruppo_numeri, gruppo_numeri2, gruppo_numeri3, gruppo_numeri4, gruppo_numeri5);
 			// On failure the player stays on this screen with the same choices. Only on success
 			// does the result screen open.
 			if (!flag)
