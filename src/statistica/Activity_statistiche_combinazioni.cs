@@ -190,9 +190,10 @@ namespace sistemi_lite_free.statistica
         /// <summary>
         /// Fills the forty cells from a flat array where each cell takes three entries in a row:
         /// numbers, frequency, then the value shown after "ult.=". For example, the second cell of
-        /// a1 uses entries 3, 4 and 5. The highest index read is 118, so the array must have at
-        /// least 119 entries or an IndexOutOfRangeException is thrown. Entries are concatenated as
-        /// they are, so a null shows as empty text.
+        /// a1 uses entries 3, 4 and 5; cell k, counted row by row from zero, reads 3k, 3k+1 and
+        /// 3k+2. The highest index read is 119, so the array must have at least 120 entries or
+        /// an IndexOutOfRangeException is thrown. Entries are concatenated as they are, so a null
+        /// shows as empty text.
         /// </summary>
         void carica_rit(string[] testo)
         {
@@ -232,30 +233,28 @@ namespace sistemi_lite_free.statistica
             a6[3].Text = "numeri " + testo[69] + " frequenza= " + testo[70] + " ult.= " + testo[71];
 
 
-            // From this row on, the index steps differ from the three-per-cell pattern above. Any
-            // change to the source array's layout must be checked against these exact indices.
-            a7[0].Text = "numeri " + testo[72] + " frequenza= " + testo[72] + " ult.= " + testo[73];
-            a7[1].Text = "numeri " + testo[74] + " frequenza= " + testo[75] + " ult.= " + testo[76];
-            a7[2].Text = "numeri " + testo[77] + " frequenza= " + testo[78] + " ult.= " + testo[79];
-            a7[3].Text = "numeri " + testo[80] + " frequenza= " + testo[81] + " ult.= " + testo[82];
+            a7[0].Text = "numeri " + testo[72] + " frequenza= " + testo[73] + " ult.= " + testo[74];
+            a7[1].Text = "numeri " + testo[75] + " frequenza= " + testo[76] + " ult.= " + testo[77];
+            a7[2].Text = "numeri " + testo[78] + " frequenza= " + testo[79] + " ult.= " + testo[80];
+            a7[3].Text = "numeri " + testo[81] + " frequenza= " + testo[82] + " ult.= " + testo[83];
 
 
-            a8[0].Text = "numeri " + testo[83] + " frequenza= " + testo[84] + " ult.= " + testo[85];
-            a8[1].Text = "numeri " + testo[86] + " frequenza= " + testo[87] + " ult.= " + testo[88];
-            a8[2].Text = "numeri " + testo[89] + " frequenza= " + testo[90] + " ult.= " + testo[91];
-            a8[3].Text = "numeri " + testo[92] + " frequenza= " + testo[93] + " ult.= " + testo[94];
+            a8[0].Text = "numeri " + testo[84] + " frequenza= " + testo[85] + " ult.= " + testo[86];
+            a8[1].Text = "numeri " + testo[87] + " frequenza= " + testo[88] + " ult.= " + testo[89];
+            a8[2].Text = "numeri " + testo[90] + " frequenza= " + testo[91] + " ult.= " + testo[92];
+            a8[3].Text = "numeri " + testo[93] + " frequenza= " + testo[94] + " ult.= " + testo[95];
 
 
-            a9[0].Text = "numeri " + testo[95] + " frequenza= " + testo[96] + " ult.= " + testo[97];
-            a9[1].Text = "numeri " + testo[98] + " frequenza= " + testo[99] + " ult.= " + testo[100];
-            a9[2].Text = "numeri " + testo[101] + " frequenza= " + testo[102] + " ult.= " + testo[103];
-            a9[3].Text = "numeri " + testo[104] + " frequenza= " + testo[105] + " ult.= " + testo[106];
+            a9[0].Text = "numeri " + testo[96] + " frequenza= " + testo[97] + " ult.= " + testo[98];
+            a9[1].Text = "numeri " + testo[99] + " frequenza= " + testo[100] + " ult.= " + testo[101];
+            a9[2].Text = "numeri " + testo[102] + " frequenza= " + testo[103] + " ult.= " + testo[104];
+            a9[3].Text = "numeri " + testo[105] + " frequenza= " + testo[106] + " ult.= " + testo[107];
 
 
-            a10[0].Text = "numeri " + testo[107] + " frequenza= " + testo[108] + " ult.= " + testo[109];
-            a10[1].Text = "numeri " + testo[110] + " frequenza= " + testo[111] + " ult.= " + testo[112];
-            a10[2].Text = "numeri " + testo[113] + " frequenza= " + testo[114] + " ult.= " + testo[115];
-            a10[3].Text = "numeri " + testo[116] + " frequenza= " + testo[117] + " ult.= " + testo[118];
+            a10[0].Text = "numeri " + testo[108] + " frequenza= " + testo[109] + " ult.= " + testo[110];
+            a10[1].Text = "numeri " + testo[111] + " frequenza= " + testo[112] + " ult.= " + testo[113];
+            a10[2].Text = "numeri " + testo[114] + " frequenza= " + testo[115] + " ult.= " + testo[116];
+            a10[3].Text = "numeri " + testo[117] + " frequenza= " + testo[118] + " ult.= " + testo[119];
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ public sealed class LottoServer : IDisposable {
             } else if (req.Url.AbsolutePath == "/api/archivio.php" && tipo == "lotto") {
                 body = Risposta(Archivio.TestoAnno(dataDir, req.QueryString["anno"]), false);
             } else if (req.Url.AbsolutePath == "/api/statistiche_vecchie/sta_super.php") {
-                body = Risposta(Statistiche.Calcola(Archivio.Leggi(dataDir)), true);
+                body = Risposta(Statistiche.Calcola(Archivio.Leggi(dataDir), Archivio.FileAnni(dataDir).LastOrDefault().Anno), true);
             } else {
                 status = 404;
                 body = Errore("not found");

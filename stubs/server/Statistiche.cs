@@ -31,8 +31,9 @@ public static class Statistiche {
         return string.Join(":", lotto) + "@" + string.Join(":", d);
     }
 
-    /// <summary>The nine '@'-joined sections of sta_super.php, or "" without draws.</summary>
-    public static string Calcola(List<Estrazione> tutte) {
+    /// <summary>The nine '@'-joined sections of sta_super.php, or "" without draws.
+    /// annoRecente is the newest file's year (the three years end with it).</summary>
+    public static string Calcola(List<Estrazione> tutte, int annoRecente) {
         int tot = tutte.Count;
         if (tot == 0) {
             return "";
@@ -54,7 +55,6 @@ public static class Statistiche {
         string sezRitardi = string.Join(";", Enumerable.Range(0, 11).Select(w =>
             string.Join("|", ordRitardi[w].Take(10).Select(n => n + ":" + ritardi[w][n]))));
 
-        int annoRecente = tutte[^1].Anno;
         string sez17 = Frequenze(tutte.Skip(Math.Max(0, tot - 17)));
         string sez3Anni = Frequenze(tutte.Where(e => e.Anno >= annoRecente - 2));
         string sezAssolute = Frequenze(tutte);
