@@ -1688,9 +1688,7 @@ namespace sistemi_lite_free {
             RunOnUiThread(() => dieci_lotto[17].Text = spl[21]);
             RunOnUiThread(() => dieci_lotto[18].Text = spl[22]);
             RunOnUiThread(() => dieci_lotto[19].Text = spl[23]);
-            // This uses += rather than =, so the stored value is appended to whatever text the
-            // voce view already shows.
-            RunOnUiThread(() => dieci_lotto[20].Text += spl[24]);
+            RunOnUiThread(() => dieci_lotto[20].Text = spl[24]);
 
             int lt = 25;
             string[] lo = converti(ref lt, spl);
