@@ -63,7 +63,8 @@ public class StatisticheTests
         // With no latest draw to show, the start takes a few seconds longer.
         string output = device.Run(conServer ? server.Api : ServerData.Offline, "wait 6000", "tab Stat",
             "tap button_carica_statistiche", "wait 3000", "tab Sist", "item lista_sistemi 11");
-        string carico = output[output.IndexOf("> wait 3000")..output.IndexOf("> tab Sist")];
+        // The toast may come before "> wait 3000" is printed: a refused connection fails at once.
+        string carico = output[output.IndexOf("> tap button_carica_statistiche")..output.IndexOf("> tab Sist")];
         Assert.Contains("[toast] " + toast, carico);
         Assert.Contains("button_carica_statistiche Button", carico);
         Assert.DoesNotContain("linear_statistiche", carico);
