@@ -42,7 +42,7 @@ public class RitardatariTests
         string output = device.Run(server.Api, Apri.Concat(new[] { "seek seekBar_costo 9", "tap button_elabora" }).ToArray());
 
         string[] attesi = { "10", "40", "6", "20", "4", "70", "2", "50", "7", "30", "5", "11", "3", "60", "8" };
-        Assert.Contains("== Sistema_Statistico ==" + Environment.NewLine + string.Join(Environment.NewLine,
+        Assert.Contains("== Sistema Statistico ==" + Environment.NewLine + string.Join(Environment.NewLine,
             attesi.Select((n, i) => "  textView_numero" + (i + 1) + " TextView " + n)), output);
         Assert.Contains("textView_costo TextView 10", output);
 
@@ -67,6 +67,6 @@ public class RitardatariTests
         string output = device.Run(server.Api, "wait 8000", "tab Ope", "tap button_carica_progetto", "item listView1 0");
         string dopo = output.Substring(output.LastIndexOf("> item"));
         Assert.Contains("[toast] Carica le statistiche per accedere a questo servizio", dopo);
-        Assert.DoesNotContain("Sistema_Statistico", dopo);
+        Assert.DoesNotContain("== Sistema Statistico ==", dopo);
     }
 }

@@ -11,7 +11,7 @@ namespace sistemi_lite_free.sistemi
     /// only after the statistics are loaded. It takes no carica flag: reopened from a saved
     /// project it picks the numbers again from the statistics loaded now.
     /// </summary>
-    [Activity(Label = "Sistema_Statistico", Theme = "@style/Theme.Custom")]
+    [Activity(Label = "Sistema Statistico", Theme = "@style/Theme.Custom")]
     public class Activity_sistema_ritardatari : Activity
     {
         /// <summary>
