@@ -18,7 +18,8 @@ public class RitardatariTests
     /// <summary>
     /// Bari: 10 (delay 35), 20 (33), 30 (31), 40 (29), 50 (27), 60 (25), 70 (23), 11 (21), ...;
     /// Cagliari: 10 again (34), 2 (32), 3 (30), 4 (28), 5 (26), 6 (24), 7 (22), 8 (20), ...;
-    /// the other wheels stay below 20. Longest first, each number once: 10 20 2 30 3 40 4 50 5
+    /// Nazionale: 90 (35), which the statistics leave out (they hold Bari to Venezia); the other
+    /// wheels stay below 20. Longest first, each number once: 10 20 2 30 3 40 4 50 5
     /// 60 6 70 7 11 8, dealt round-robin into five groups of three.
     /// </summary>
     static void ScriviEstrazioni(ServerData server)
@@ -26,9 +27,10 @@ public class RitardatariTests
         int[][] bari = Ruota((10, 0), (20, 2), (30, 4), (40, 6), (50, 8), (60, 10), (70, 12), (11, 14), (21, 16), (31, 18));
         int[][] cagliari = Ruota((10, 1), (2, 3), (3, 5), (4, 7), (5, 9), (6, 11), (7, 13), (8, 15), (9, 17), (12, 19));
         int[][] altre = Ruota((81, 16), (82, 16), (83, 16), (84, 17), (85, 17), (86, 17), (87, 18), (88, 18), (89, 19), (90, 19));
+        int[][] nazionale = Ruota((90, 0), (82, 16), (83, 16), (84, 17), (85, 17), (86, 17), (87, 18), (88, 18), (89, 19), (81, 19));
         server.WriteYear(2025, Enumerable.Range(0, 36).Select(i =>
             ServerData.Draw(i + 1, (1 + i % 28).ToString("00") + "/" + (1 + i / 28).ToString("00") + "/2025",
-                w => w == 0 ? bari[i] : w == 1 ? cagliari[i] : altre[i])).ToArray());
+                w => w == 0 ? bari[i] : w == 1 ? cagliari[i] : w == 10 ? nazionale[i] : altre[i])).ToArray());
     }
 
     static readonly string[] Apri = { "wait 8000", "tab Stat", "tap button_carica_statistiche", "wait 3000", "tab Sist", "item lista_sistemi 11" };

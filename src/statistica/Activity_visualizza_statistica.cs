@@ -496,9 +496,9 @@ namespace sistemi_lite_free.statistica {
 
 		/// <summary>
 		/// Each row is one wheel. It holds number/value pairs laid out as number, value, number,
-		/// value..., so it needs at least 20 entries. Row i fills slots i*10 to i*10+9. Only the
-		/// first ten rows are shown: the eleventh (Nazionale) would reach the unassigned slots
-		/// from 100 up. A short row throws IndexOutOfRangeException.
+		/// value..., so it needs at least 20 entries. Row i fills slots i*10 to i*10+9. More than
+		/// ten rows would reach the unassigned slots from 100 up. A short row throws
+		/// IndexOutOfRangeException.
 		/// </summary>
 		private void dividi_rit(System.Collections.Generic.List<string[]> numeri) {
            
@@ -515,7 +515,7 @@ namespace sistemi_lite_free.statistica {
 			int v9 = 8;
 			int v10 = 9;
 
-			for (int i = 0; i < numeri.Count && i < 10; i++) {
+			for (int i = 0; i < numeri.Count; i++) {
 				string[] da_dividere = numeri[i];
 				// Even positions are the numbers shown in the ts labels. Odd positions are the
 				// values that drive the bars and the tss labels.
@@ -580,7 +580,7 @@ namespace sistemi_lite_free.statistica {
 		/// <summary>
 		/// This is the same layout as dividi_rit, but it reads only nine pairs per wheel (at least
 		/// 18 entries per row). Column 9 of every wheel is left untouched, which is why graf hides
-		/// it. As in dividi_rit, only the first ten rows fit in the filled slots.
+		/// it. At most ten rows fit in the filled slots.
 		/// </summary>
 		private void dividi_fre(System.Collections.Generic.List<string[]> numeri) {
             
@@ -596,7 +596,7 @@ namespace sistemi_lite_free.statistica {
 			int v8 = 7;
 			int v9 = 8;
 
-			for(int i = 0; i< numeri.Count && i < 10; i++) {
+			for(int i = 0; i< numeri.Count; i++) {
 				string[] da_dividere = numeri[i];
 				// These are the numbers from the nine pairs, taken from the even positions 0..16.
 				string[] d = { da_dividere[0], da_dividere[2], da_dividere[4], da_dividere[6], da_dividere[8], da_dividere[10], da_dividere[12], da_dividere[14] ,da_dividere[16]};

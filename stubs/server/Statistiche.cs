@@ -8,6 +8,10 @@ public static class Statistiche {
         "Palermo", "Roma", "Torino", "Venezia", "Nazionale"
     };
 
+    /// <summary>The per-wheel sections of sta_super.php hold the ten wheels Bari to Venezia,
+    /// the ones the app's statistics screens show.</summary>
+    private const int RuoteStatistiche = 10;
+
     /// <summary>"LOTTO@DIECI" for the newest draw, or "" without draws.</summary>
     public static string UltimaEstrazione(List<Estrazione> tutte) {
         if (tutte.Count == 0) {
@@ -52,7 +56,7 @@ public static class Statistiche {
         var ordRitardi = Enumerable.Range(0, 11)
             .Select(w => Enumerable.Range(1, 90).OrderByDescending(n => ritardi[w][n]).ThenBy(n => n).ToList())
             .ToList();
-        string sezRitardi = string.Join(";", Enumerable.Range(0, 11).Select(w =>
+        string sezRitardi = string.Join(";", Enumerable.Range(0, RuoteStatistiche).Select(w =>
             string.Join("|", ordRitardi[w].Take(10).Select(n => n + ":" + ritardi[w][n]))));
 
         string sez17 = Frequenze(tutte.Skip(Math.Max(0, tot - 17)));
@@ -84,7 +88,7 @@ public static class Statistiche {
                 .Select(x => Testo(x.Key, k) + ";" + x.Value));
         }
 
-        string sezAmbate = string.Join(";", Enumerable.Range(0, 11).Select(w =>
+        string sezAmbate = string.Join(";", Enumerable.Range(0, RuoteStatistiche).Select(w =>
             ordRitardi[w][0] + "," + ritardi[w][ordRitardi[w][0]]));
 
         string sezAmbiRit = string.Join(";", ultimaAmbo
@@ -96,7 +100,7 @@ public static class Statistiche {
             sezCombo[2], sezCombo[3], sezCombo[4], sezAmbate, sezAmbiRit);
     }
 
-    /// <summary>One row per wheel: its 10 most frequent numbers as "number:count" joined by '|'.</summary>
+    /// <summary>One row per wheel, Bari to Venezia: its 10 most frequent numbers as "number:count" joined by '|'.</summary>
     private static string Frequenze(IEnumerable<Estrazione> estrazioni) {
         var conta = new int[11, 91];
         foreach (var e in estrazioni) {
@@ -106,7 +110,7 @@ public static class Statistiche {
                 }
             }
         }
-        return string.Join(";", Enumerable.Range(0, 11).Select(w =>
+        return string.Join(";", Enumerable.Range(0, RuoteStatistiche).Select(w =>
             string.Join("|", Enumerable.Range(1, 90)
                 .OrderByDescending(n => conta[w, n]).ThenBy(n => n).Take(10)
                 .Select(n => n + ":" + conta[w, n]))));
