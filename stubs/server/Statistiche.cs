@@ -43,8 +43,8 @@ public static class Statistiche {
             return "";
         }
         // Delays per wheel and number.
-        var ritardi = new int[11][];
-        for (int w = 0; w < 11; w++) {
+        var ritardi = new int[RuoteStatistiche][];
+        for (int w = 0; w < RuoteStatistiche; w++) {
             var ultima = Enumerable.Repeat(-1, 91).ToArray();
             for (int i = 0; i < tot; i++) {
                 foreach (int n in tutte[i].Ruote[w]) {
@@ -53,7 +53,7 @@ public static class Statistiche {
             }
             ritardi[w] = ultima.Select(u => u < 0 ? tot : tot - 1 - u).ToArray();
         }
-        var ordRitardi = Enumerable.Range(0, 11)
+        var ordRitardi = Enumerable.Range(0, RuoteStatistiche)
             .Select(w => Enumerable.Range(1, 90).OrderByDescending(n => ritardi[w][n]).ThenBy(n => n).ToList())
             .ToList();
         string sezRitardi = string.Join(";", Enumerable.Range(0, RuoteStatistiche).Select(w =>
@@ -102,9 +102,9 @@ public static class Statistiche {
 
     /// <summary>One row per wheel, Bari to Venezia: its 10 most frequent numbers as "number:count" joined by '|'.</summary>
     private static string Frequenze(IEnumerable<Estrazione> estrazioni) {
-        var conta = new int[11, 91];
+        var conta = new int[RuoteStatistiche, 91];
         foreach (var e in estrazioni) {
-            for (int w = 0; w < 11; w++) {
+            for (int w = 0; w < RuoteStatistiche; w++) {
                 foreach (int n in e.Ruote[w]) {
                     conta[w, n]++;
                 }
