@@ -414,11 +414,12 @@ namespace sistemi_lite_free
             {
                 //divido ID-DATA e i numeri dell'estrazione
                 var campi_estrazioni = estrazioni_divise[x].Split(',');
+                // A draw with fewer than 57 fields, such as an empty piece after a trailing ';',
+                // is skipped.
+                if (campi_estrazioni.Length < 57) continue;
 
                 //estrazione
                 ar = new Archivio();
-                // A draw with fewer than 57 fields, such as an empty piece after a trailing ';',
-                // throws IndexOutOfRangeException and stops the whole load.
                 ar.bari1 = campi_estrazioni[2];
                 ar.bari2 = campi_estrazioni[3];
                 ar.bari3 = campi_estrazioni[4];

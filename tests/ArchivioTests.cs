@@ -6,6 +6,7 @@ public class ArchivioTests
     /// <summary>The screens printed after each command (index 0 is the first screen).</summary>
     static string[] Schermi(string output) => output.Split("\n> ");
 
+    /// <summary>The year's file ends with ';', which adds no draw.</summary>
     [Fact]
     public void AYearShowsItsDrawsNewestFirstAndBackReturns()
     {
@@ -13,7 +14,7 @@ public class ArchivioTests
         Directory.CreateDirectory(device.ArchivioDir);
         File.WriteAllText(Path.Combine(device.ArchivioDir, "2030.txt"), string.Join(";",
             ServerData.Draw(1, "03/01/2030", w => Enumerable.Range(5 * w + 1, 5).ToArray()),
-            ServerData.Draw(2, "05/01/2030", w => Enumerable.Range(86 - 5 * w, 5).ToArray())));
+            ServerData.Draw(2, "05/01/2030", w => Enumerable.Range(86 - 5 * w, 5).ToArray())) + ";");
         var s = Schermi(device.Run(ServerData.Offline, "wait 3000", "tab Ope", "tap button_archivio", "item listView_archivio 0", "back", "back"));
 
         Assert.Contains("== Archivio ==", s[3]);

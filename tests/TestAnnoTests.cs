@@ -7,8 +7,8 @@ public class TestAnnoTests
 
     /// <summary>
     /// Opens the saved system 10 20 30 on its Numeri screen (a served latest draw lets the Sav tab
-    /// load), with the archive years 2019 (two draws) and 2020 (empty) on the device, then types
-    /// each year and taps Test. Returns the output of each tap.
+    /// load), with the archive years 2019 (two draws, the file ending with ';') and 2020 (empty)
+    /// on the device, then types each year and taps Test. Returns the output of each tap.
     /// </summary>
     static string[] Prova(params string[] anni)
     {
@@ -23,7 +23,7 @@ public class TestAnnoTests
             // Bari terno, Cagliari ambo.
             ServerData.Draw(1, "03/01/2019", w => w switch { 0 => new[] { 10, 20, 30, 40, 50 }, 1 => new[] { 10, 20, 1, 2, 3 }, _ => Altri(w) }),
             // Bari ambo, Napoli terno.
-            ServerData.Draw(2, "05/01/2019", w => w switch { 0 => new[] { 10, 20, 1, 2, 3 }, 5 => new[] { 30, 1, 10, 2, 20 }, _ => Altri(w) })));
+            ServerData.Draw(2, "05/01/2019", w => w switch { 0 => new[] { 10, 20, 1, 2, 3 }, 5 => new[] { 30, 1, 10, 2, 20 }, _ => Altri(w) })) + ";");
         File.WriteAllText(Path.Combine(device.ArchivioDir, "2020.txt"), "");
 
         var comandi = new List<string> { "wait 8000", "tab Sav", "item lista_salvataggi 0", "dialog negative" };

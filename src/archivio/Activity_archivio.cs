@@ -93,6 +93,7 @@ namespace sistemi_lite_free.archivio
             for (int x = estrazioni.Length - 1; x >= 0; x--)
             {
                 var campi = estrazioni[x].Split(',');
+                if (campi.Length < 57) continue;
                 string riga = "Concorso " + campi[0] + " del " + campi[1];
                 for (int r = 0; r < 11; r++)
                 {
