@@ -87,9 +87,8 @@ namespace sistemi_lite_free
             intent.PutExtra(Intent.ExtraSubject, "Errori sistemi pro");
             intent.SetType("message/rfc822");
             intent.PutExtra(Intent.ExtraText, "Erroro sistemi pro: ");
-            // The attachment is a URI parsed from the plain file path, not one built by a content
-            // provider.
-            intent.PutExtra(Intent.ExtraStream, Android.Net.Uri.Parse((MainActivity.percorso_file_errori)));
+            // The attachment is a content URI that the app's FileProvider serves to the mail app.
+            intent.PutExtra(Intent.ExtraStream, FileProvider.GetUriForFile(act, "sistemi_lite_free.sistemi_lite_free.fileprovider", new Java.IO.File(MainActivity.percorso_file_errori)));
             act.StartActivity(Intent.CreateChooser(intent, "Send e-mail"));
 
             //inviato email errori

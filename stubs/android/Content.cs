@@ -1,4 +1,5 @@
-// Stand-in for Android.Content (Context, Intent), written for this project.
+// Stand-in for Android.Content (Context, Intent) and Android Support's FileProvider, written for
+// this project.
 using System;
 using System.Collections.Generic;
 using AndroidHost;
@@ -76,5 +77,15 @@ namespace Android.Content
             public Wrapped(Intent intent) { Intent = intent; }
             public Intent Intent { get; }
         }
+    }
+}
+
+namespace Android.Support.V4.Content
+{
+    public class FileProvider
+    {
+        /// <summary>The content URI that the manifest's provider with that authority gives the file.</summary>
+        public static Android.Net.Uri GetUriForFile(Android.Content.Context context, string authority, Java.IO.File file) =>
+            Device.ProviderUri(authority, file.AbsolutePath);
     }
 }

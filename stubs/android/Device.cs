@@ -24,6 +24,7 @@ namespace AndroidHost
         static readonly List<Dialog> dialogs = new List<Dialog>();
         static Dictionary<string, int> ids, layouts, drawables;
         static HashSet<string> permissions;
+        static XDocument manifest;
         static Thread uiThread;
         static bool inputEnded;
 
@@ -46,7 +47,7 @@ namespace AndroidHost
             ids = Constants(resource, "Id");
             layouts = Constants(resource, "Layout");
             drawables = Constants(resource, "Drawable");
-            var manifest = XDocument.Load(Path.Combine(AppDir, "Properties", "AndroidManifest.xml"));
+            manifest = XDocument.Load(Path.Combine(AppDir, "Properties", "AndroidManifest.xml"));
             permissions = manifest.Descendants("uses-permission").Select(e => (string)e.Attribute(android + "name")).ToHashSet();
             string dir = Path.GetFullPath(Environment.GetEnvironmentVariable("DEVICE_DIR") ?? "device");
             ExternalStorage = Path.Combine(dir, "sdcard");
@@ -76,6 +77,24 @@ namespace AndroidHost
 
         public static Android.Content.PM.Permission PermissionOf(string permission) =>
             permissions.Contains(permission) ? Android.Content.PM.Permission.Granted : Android.Content.PM.Permission.Denied;
+
+        /// <summary>
+        /// The content URI that the manifest's provider with that authority gives the file: the
+        /// external-path root of the provider's paths resource that holds the file names it.
+        /// </summary>
+        public static Android.Net.Uri ProviderUri(string authority, string path)
+        {
+            var provider = manifest.Descendants("provider").First(p => (string)p.Attribute(android + "authorities") == authority);
+            string paths = ((string)provider.Element("meta-data").Attribute(android + "resource")).Substring("@xml/".Length);
+            string file = Path.GetFullPath(path);
+            foreach (var root in XDocument.Load(Path.Combine(AppDir, "Resources", "xml", paths + ".xml")).Root.Elements("external-path"))
+            {
+                string dir = Path.GetFullPath(Path.Combine(ExternalStorage, (string)root.Attribute("path") ?? "")).TrimEnd('/') + "/";
+                if (file.StartsWith(dir))
+                    return Android.Net.Uri.Parse("content://" + authority + "/" + (string)root.Attribute("name") + "/" + string.Join("/", file.Substring(dir.Length).Split('/').Select(Uri.EscapeDataString)));
+            }
+            throw new ArgumentException("Failed to find configured root that contains " + path);
+        }
 
         public static void Print(string line)
         {

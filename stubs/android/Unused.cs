@@ -4,7 +4,6 @@ namespace Android.Speech { public class SpeechRecognizer { } }
 namespace Android.Speech.Tts { public class TextToSpeech { } }
 namespace Android.Telephony { public class TelephonyManager { } }
 namespace Android.Views.Animations { public class Animation { } }
-namespace Android.Support.V4.Content { public class ContextCompat { } }
 namespace Android.Renderscripts
 {
     public class Sampler { }
