@@ -241,9 +241,9 @@ namespace sistemi_lite_free {
             string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) {
             if (requestCode == REQUEST_RECORD_AUDIO_PERMISSION) {
                 // grantResults follows the order of the permissions array requested in permesso:
-                // index 0 is read and index 1 is write.
-                bool ok1 = grantResults[0] == Android.Content.PM.Permission.Granted;
-                bool ok2 = grantResults[1] == Android.Content.PM.Permission.Granted;
+                // index 0 is read and index 1 is write. An interrupted request gives empty arrays.
+                bool ok1 = grantResults.Length == 2 && grantResults[0] == Android.Content.PM.Permission.Granted;
+                bool ok2 = grantResults.Length == 2 && grantResults[1] == Android.Content.PM.Permission.Granted;
                 if (ok1 && ok2) {
                     operazioni();
                 } else {
@@ -1979,12 +1979,15 @@ namespace sistemi_lite_free {
         /// <summary>
         /// Parses the draw payload built by leggi_da_server as "version@lotto@10eLotto" and returns
         /// 0 on success, 1 when the version differs from versione_web, and 2 when any field is
-        /// missing or out of range. Only the version check sits outside the try, so a version that
-        /// is not a number throws to the caller instead of returning a code.
+        /// missing or out of range, a version that is not a number among them.
         /// </summary>
         private int dividi_da_mio_sito(string html) {
             string[] va = html.Split('@');
-            if (versione_web != Convert.ToInt32(va[0])) {
+            int versione;
+            if (!int.TryParse(va[0], out versione)) {
+                return 2;
+            }
+            if (versione_web != versione) {
                 return 1;
             }
             try {

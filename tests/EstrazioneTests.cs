@@ -76,11 +76,13 @@ public class EstrazioneTests
 
     /// <summary>
     /// dividi_da_mio_sito: another version stops the start with its message (tabs hidden); a
-    /// payload too short to parse is read as offline, here with no copy saved.
+    /// payload too short to parse, or one with no version, is read as offline, here with no copy
+    /// saved.
     /// </summary>
     [Theory]
     [InlineData("{\"versione\":\"2\",\"valore\":\"\"}", "  testo_caricamento TextView Versione non recente aggiorna l' app", false)]
     [InlineData("{\"versione\":\"1\",\"valore\":\"05/01/2026:2:Bari:1:2:3:4:5@05/01/2026:2:1\"}", "[toast] Dati offline non letti", true)]
+    [InlineData("{\"valore\":\"05/01/2026:2:Bari:1:2:3:4:5@05/01/2026:2:1\"}", "[toast] Dati offline non letti", true)]
     public void AnAnswerThatDoesNotParseShowsRemotosBranch(string json, string atteso, bool schede)
     {
         using var risposta = new Risposta(json);
@@ -90,6 +92,18 @@ public class EstrazioneTests
         Assert.Contains(atteso, output);
         Assert.Equal(schede, dopo.Contains("tabHost1 TabHost"));
         Assert.DoesNotContain("concorso_raduota TextView 2", dopo);
+    }
+
+    /// <summary>A line in the error log shows the link; a tap mails the log as the provider's content URI.</summary>
+    [Fact]
+    public void ErrorLogLinkMailsTheLog()
+    {
+        using var device = new DeviceSession();
+        Directory.CreateDirectory(Path.Combine(device.Storage, "sistemi"));
+        File.WriteAllText(Path.Combine(device.Storage, "sistemi", "err.txt"), "zona;errore");
+        string output = device.Run(ServerData.Offline, "wait 3000", "tap testo_errore");
+        Assert.Contains("  testo_errore TextView Errori rilevati", output);
+        Assert.Contains("[intent] chooser \"Send e-mail\": SEND type=message/rfc822 EMAIL=[errors@studio.example] SUBJECT=Errori sistemi pro TEXT=Erroro sistemi pro:  STREAM=content://sistemi_lite_free.sistemi_lite_free.fileprovider/sistemi/err.txt", output);
     }
 
     /// <summary>Answers estrazione.php with a fixed JSON, any other request with an empty valore.</summary>
