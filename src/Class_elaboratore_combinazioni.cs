@@ -61,7 +61,8 @@ namespace sistemi_lite_free
             try
             {
                 // The levels and the combo builders may loop or index into the groups. Any failure
-                // they raise surfaces here as an exception rather than as a false return.
+                // they raise surfaces here as an exception, a combination they cannot draw as a
+                // false return.
                 return elaboratore_int(rischio, costo, livello, a, b, c, d, e);
             }
             catch (Exception ex)
@@ -434,29 +435,29 @@ namespace sistemi_lite_free
 
 
         /// <summary>
-        /// Dispatches on the level. The true/false result of the level method is not passed on, so
-        /// a combination that fails partway still returns true, with whatever was added up to that
-        /// point.
+        /// Dispatches on the level and passes on the level method's result, so a combination that
+        /// fails partway returns false.
         /// </summary>
         private bool elaboratore_int(int rischio,int euro,int livello,string[] a, string[] b, string[] c, string[] d, string[] e)
         {
+            bool esito = true;
             switch(livello)
             {
                 case 1:
-                    livello_1(rischio, euro, a, b, c, d, e);
+                    esito = livello_1(rischio, euro, a, b, c, d, e);
                     break;
                 case 2:
-                    livello_2(rischio, euro, a, b, c, d, e);
+                    esito = livello_2(rischio, euro, a, b, c, d, e);
                     break;
                 case 3:
-                    livello_3(rischio, euro, a, b, c, d, e);
+                    esito = livello_3(rischio, euro, a, b, c, d, e);
                     break;
                 case 4:
-                    livello_4(rischio, euro, a, b, c, d, e);
+                    esito = livello_4(rischio, euro, a, b, c, d, e);
                     break;
             }
 
-            return true;
+            return esito;
         }
 
         /// <summary>
@@ -936,9 +937,8 @@ namespace sistemi_lite_free
                 lot.combinazione = combo_10(a, b, c, d, e, a, b, c, d, e);
                 trovato = ugualianza(lot.combinazione);
                 quanti++;
-                // Counted after the check, so the 30th draw returns false even when it was itself
-                // unique.
-                if (quanti == 30) return false;
+                // Counted after the check, so a unique 30th draw is still kept.
+                if (trovato && quanti == 30) return false;
             } while (trovato);
 
             // lot is a value passed in and a changed copy is returned. The result has to be
@@ -966,7 +966,7 @@ namespace sistemi_lite_free
                 lot.combinazione = combo_9(a, b, c, d, e, a, b, c, d);
                 trovato = ugualianza(lot.combinazione);
                 quanti++;
-                if (quanti == 30) return false;
+                if (trovato && quanti == 30) return false;
             } while (trovato);
 
             lot = rischio9(budget, rischi, lot);
@@ -992,7 +992,7 @@ namespace sistemi_lite_free
                 lot.combinazione = combo_8(a, b, c, d, e, a, b, c);
                 trovato = ugualianza(lot.combinazione);
                 quanti++;
-                if (quanti == 30) return false;
+                if (trovato && quanti == 30) return false;
             } while (trovato);
             lot = rischio8(budget, rischi, lot);
 
@@ -1017,7 +1017,7 @@ namespace sistemi_lite_free
                 lot.combinazione = combo_5(a, b, c, d, e);
                 trovato = ugualianza(lot.combinazione);
                 quanti++;
-                if (quanti == 30) return false;
+                if (trovato && quanti == 30) return false;
             } while (trovato);
 
             lot = rischio5(budget, rischi, lot);
@@ -1045,7 +1045,7 @@ namespace sistemi_lite_free
                 lot.combinazione = combo_4(a, b, c, d);
                 trovato = ugualianza(lot.combinazione);
                 quanti++;
-                if (quanti == 30) return false;
+                if (trovato && quanti == 30) return false;
             } while (trovato);
 
             lot = rischio4(budget, rischi, lot);
@@ -1069,7 +1069,7 @@ namespace sistemi_lite_free
                 lot.combinazione = combo_3(a, b, c);
                 trovato = ugualianza(lot.combinazione);
                 quanti++;
-                if (quanti == 30) return false;
+                if (trovato && quanti == 30) return false;
             } while (trovato);
 
 
