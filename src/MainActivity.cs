@@ -545,7 +545,7 @@ namespace sistemi_lite_free {
                     sta_attiva = false;
                 }
                  
-                RunOnUiThread(() => progessd.Hide());
+                RunOnUiThread(() => progessd.Dismiss());
             })).Start();
 
         }
@@ -560,11 +560,11 @@ namespace sistemi_lite_free {
                 request.ReadWriteTimeout = 3000;
                 request.Timeout = 9000;
 
-                WebResponse response = request.GetResponse();
+                using WebResponse response = request.GetResponse();
 
-                Stream dataStream = response.GetResponseStream();
+                using Stream dataStream = response.GetResponseStream();
 
-                StreamReader reader = new StreamReader(dataStream);
+                using StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
                 var response1 = JObject.Parse(responseFromServer);
                 var versione = Convert.ToString(response1["versione"]);
@@ -1411,7 +1411,7 @@ namespace sistemi_lite_free {
             ProgressDialog progessd = ProgressDialog.Show(this, "Caricamento...", "Caricamento dati", true);
             new Thread(new ThreadStart(delegate {
                 remoto();
-                RunOnUiThread(() => progessd.Hide());
+                RunOnUiThread(() => progessd.Dismiss());
             })).Start();
         }
         /// <summary>
@@ -1569,9 +1569,9 @@ namespace sistemi_lite_free {
                 request.Method = "GET";
                 request.ReadWriteTimeout = 5000;
                 request.Timeout = 9000;
-                WebResponse response = request.GetResponse();
-                Stream dataStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream);
+                using WebResponse response = request.GetResponse();
+                using Stream dataStream = response.GetResponseStream();
+                using StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
                 var response1 = JObject.Parse(responseFromServer);
                 return Convert.ToString(response1["valore"]);
@@ -1785,9 +1785,9 @@ namespace sistemi_lite_free {
                 // from the response stream (5 s).
                 request.ReadWriteTimeout = 5000;
                 request.Timeout = 9000;
-                WebResponse response = request.GetResponse();
-                Stream dataStream = response.GetResponseStream();
-                StreamReader reader = new StreamReader(dataStream);
+                using WebResponse response = request.GetResponse();
+                using Stream dataStream = response.GetResponseStream();
+                using StreamReader reader = new StreamReader(dataStream);
                 string responseFromServer = reader.ReadToEnd();
                 var response1 = JObject.Parse(responseFromServer);
                 testo = Convert.ToString(response1["versione"]);

@@ -300,7 +300,7 @@ namespace sistemi_lite_free.sistemi
             {
                 elabora_casualita();
 
-                RunOnUiThread(() => { dialog.Hide(); });
+                RunOnUiThread(() => { dialog.Dismiss(); });
             })).Start();
         }
 

@@ -157,11 +157,15 @@ namespace sistemi_lite_free.statistica
             this.Finish();
         }
         /// <summary>
-        /// Forces a garbage collection after the activity is torn down. It runs after
-        /// base.OnDestroy, so the views are already released by the framework.
+        /// Destroys the banner, then forces a garbage collection after the activity is torn down.
+        /// It runs after base.OnDestroy, so the views are already released by the framework.
         /// </summary>
         protected override void OnDestroy()
         {
+            if (_bannerad1 != null)
+            {
+                _bannerad1.Destroy();
+            }
             base.OnDestroy();
             System.GC.Collect();
         }

@@ -454,6 +454,7 @@ namespace sistemi_lite_free.statistica {
 		}
 
 		protected override void OnDestroy() {
+			if (_bannerad1 != null) _bannerad1.Destroy();
 			base.OnDestroy();
 			// This forces a managed collection after the views and banner are released. It runs
 			// after base.OnDestroy.

@@ -33,6 +33,7 @@ namespace Android.Gms.Ads
         public void LoadAd(AdRequest request) { Loaded = true; }
         public void Resume() { Paused = false; }
         public void Pause() { Paused = true; }
+        public void Destroy() { Loaded = false; }
         protected override string ScreenText() => "[banner " + AdSize + " " + AdUnitId + "]";
         protected override bool Listed => Loaded;
     }
