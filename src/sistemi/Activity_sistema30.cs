@@ -156,69 +156,69 @@ namespace sistemi_lite_free.sistemi
 		{
 			RequestWindowFeature(WindowFeatures.NoTitle);
 			base.OnCreate(savedInstanceState);
-			// The layout and view ids are fixed resource numbers, so each label below must pair
-			// with the seek bar whose id follows it, or a slider would update the wrong number.
-			SetContentView(2130968598);
-			numero_1 = FindViewById<TextView>(2131427669);
-			numero_2 = FindViewById<TextView>(2131427671);
-			numero_3 = FindViewById<TextView>(2131427673);
-			numero_4 = FindViewById<TextView>(2131427708);
-			numero_21 = FindViewById<TextView>(2131427718);
-			numero_26 = FindViewById<TextView>(2131427728);
-			numero_5 = FindViewById<TextView>(2131427675);
-			numero_6 = FindViewById<TextView>(2131427677);
-			numero_7 = FindViewById<TextView>(2131427679);
-			numero_8 = FindViewById<TextView>(2131427710);
-			numero_22 = FindViewById<TextView>(2131427720);
-			numero_27 = FindViewById<TextView>(2131427730);
-			numero_9 = FindViewById<TextView>(2131427681);
-			numero_10 = FindViewById<TextView>(2131427683);
-			numero_11 = FindViewById<TextView>(2131427685);
-			numero_12 = FindViewById<TextView>(2131427712);
-			numero_23 = FindViewById<TextView>(2131427722);
-			numero_28 = FindViewById<TextView>(2131427732);
-			numero_13 = FindViewById<TextView>(2131427687);
-			numero_14 = FindViewById<TextView>(2131427689);
-			numero_15 = FindViewById<TextView>(2131427691);
-			numero_16 = FindViewById<TextView>(2131427714);
-			numero_24 = FindViewById<TextView>(2131427724);
-			numero_29 = FindViewById<TextView>(2131427734);
-			numero_17 = FindViewById<TextView>(2131427693);
-			numero_18 = FindViewById<TextView>(2131427695);
-			numero_19 = FindViewById<TextView>(2131427697);
-			numero_20 = FindViewById<TextView>(2131427716);
-			numero_25 = FindViewById<TextView>(2131427726);
-			numero_30 = FindViewById<TextView>(2131427736);
-			SeekBarnumero_1 = FindViewById<SeekBar>(2131427670);
-			SeekBarnumero_2 = FindViewById<SeekBar>(2131427672);
-			SeekBarnumero_3 = FindViewById<SeekBar>(2131427674);
-			SeekBarnumero_4 = FindViewById<SeekBar>(2131427709);
-			SeekBarnumero_21 = FindViewById<SeekBar>(2131427719);
-			SeekBarnumero_26 = FindViewById<SeekBar>(2131427729);
-			SeekBarnumero_5 = FindViewById<SeekBar>(2131427676);
-			SeekBarnumero_6 = FindViewById<SeekBar>(2131427678);
-			SeekBarnumero_7 = FindViewById<SeekBar>(2131427680);
-			SeekBarnumero_8 = FindViewById<SeekBar>(2131427711);
-			SeekBarnumero_22 = FindViewById<SeekBar>(2131427721);
-			SeekBarnumero_27 = FindViewById<SeekBar>(2131427731);
-			SeekBarnumero_9 = FindViewById<SeekBar>(2131427682);
-			SeekBarnumero_10 = FindViewById<SeekBar>(2131427684);
-			SeekBarnumero_11 = FindViewById<SeekBar>(2131427686);
-			SeekBarnumero_12 = FindViewById<SeekBar>(2131427713);
-			SeekBarnumero_23 = FindViewById<SeekBar>(2131427723);
-			SeekBarnumero_28 = FindViewById<SeekBar>(2131427733);
-			SeekBarnumero_13 = FindViewById<SeekBar>(2131427688);
-			SeekBarnumero_14 = FindViewById<SeekBar>(2131427690);
-			SeekBarnumero_15 = FindViewById<SeekBar>(2131427692);
-			SeekBarnumero_16 = FindViewById<SeekBar>(2131427715);
-			SeekBarnumero_24 = FindViewById<SeekBar>(2131427725);
-			SeekBarnumero_29 = FindViewById<SeekBar>(2131427735);
-			SeekBarnumero_17 = FindViewById<SeekBar>(2131427694);
-			SeekBarnumero_18 = FindViewById<SeekBar>(2131427696);
-			SeekBarnumero_19 = FindViewById<SeekBar>(2131427698);
-			SeekBarnumero_20 = FindViewById<SeekBar>(2131427717);
-			SeekBarnumero_25 = FindViewById<SeekBar>(2131427727);
-			SeekBarnumero_30 = FindViewById<SeekBar>(2131427737);
+			// Each label below must pair with the seek bar of the same number, or a slider would
+			// update the wrong number.
+			SetContentView(Resource.Layout.layout_sistema30);
+			numero_1 = FindViewById<TextView>(Resource.Id.textView_numero1);
+			numero_2 = FindViewById<TextView>(Resource.Id.textView_numero2);
+			numero_3 = FindViewById<TextView>(Resource.Id.textView_numero3);
+			numero_4 = FindViewById<TextView>(Resource.Id.textView_numero4);
+			numero_21 = FindViewById<TextView>(Resource.Id.textView_numero21);
+			numero_26 = FindViewById<TextView>(Resource.Id.textView_numero26);
+			numero_5 = FindViewById<TextView>(Resource.Id.textView_numero5);
+			numero_6 = FindViewById<TextView>(Resource.Id.textView_numero6);
+			numero_7 = FindViewById<TextView>(Resource.Id.textView_numero7);
+			numero_8 = FindViewById<TextView>(Resource.Id.textView_numero8);
+			numero_22 = FindViewById<TextView>(Resource.Id.textView_numero22);
+			numero_27 = FindViewById<TextView>(Resource.Id.textView_numero27);
+			numero_9 = FindViewById<TextView>(Resource.Id.textView_numero9);
+			numero_10 = FindViewById<TextView>(Resource.Id.textView_numero10);
+			numero_11 = FindViewById<TextView>(Resource.Id.textView_numero11);
+			numero_12 = FindViewById<TextView>(Resource.Id.textView_numero12);
+			numero_23 = FindViewById<TextView>(Resource.Id.textView_numero23);
+			numero_28 = FindViewById<TextView>(Resource.Id.textView_numero28);
+			numero_13 = FindViewById<TextView>(Resource.Id.textView_numero13);
+			numero_14 = FindViewById<TextView>(Resource.Id.textView_numero14);
+			numero_15 = FindViewById<TextView>(Resource.Id.textView_numero15);
+			numero_16 = FindViewById<TextView>(Resource.Id.textView_numero16);
+			numero_24 = FindViewById<TextView>(Resource.Id.textView_numero24);
+			numero_29 = FindViewById<TextView>(Resource.Id.textView_numero29);
+			numero_17 = FindViewById<TextView>(Resource.Id.textView_numero17);
+			numero_18 = FindViewById<TextView>(Resource.Id.textView_numero18);
+			numero_19 = FindViewById<TextView>(Resource.Id.textView_numero19);
+			numero_20 = FindViewById<TextView>(Resource.Id.textView_numero20);
+			numero_25 = FindViewById<TextView>(Resource.Id.textView_numero25);
+			numero_30 = FindViewById<TextView>(Resource.Id.textView_numero30);
+			SeekBarnumero_1 = FindViewById<SeekBar>(Resource.Id.seekBar_numero1);
+			SeekBarnumero_2 = FindViewById<SeekBar>(Resource.Id.seekBar_numero2);
+			SeekBarnumero_3 = FindViewById<SeekBar>(Resource.Id.seekBar_numero3);
+			SeekBarnumero_4 = FindViewById<SeekBar>(Resource.Id.seekBar_numero4);
+			SeekBarnumero_21 = FindViewById<SeekBar>(Resource.Id.seekBar_numero21);
+			SeekBarnumero_26 = FindViewById<SeekBar>(Resource.Id.seekBar_numero26);
+			SeekBarnumero_5 = FindViewById<SeekBar>(Resource.Id.seekBar_numero5);
+			SeekBarnumero_6 = FindViewById<SeekBar>(Resource.Id.seekBar_numero6);
+			SeekBarnumero_7 = FindViewById<SeekBar>(Resource.Id.seekBar_numero7);
+			SeekBarnumero_8 = FindViewById<SeekBar>(Resource.Id.seekBar_numero8);
+			SeekBarnumero_22 = FindViewById<SeekBar>(Resource.Id.seekBar_numero22);
+			SeekBarnumero_27 = FindViewById<SeekBar>(Resource.Id.seekBar_numero27);
+			SeekBarnumero_9 = FindViewById<SeekBar>(Resource.Id.seekBar_numero9);
+			SeekBarnumero_10 = FindViewById<SeekBar>(Resource.Id.seekBar_numero10);
+			SeekBarnumero_11 = FindViewById<SeekBar>(Resource.Id.seekBar_numero11);
+			SeekBarnumero_12 = FindViewById<SeekBar>(Resource.Id.seekBar_numero12);
+			SeekBarnumero_23 = FindViewById<SeekBar>(Resource.Id.seekBar_numero23);
+			SeekBarnumero_28 = FindViewById<SeekBar>(Resource.Id.seekBar_numero28);
+			SeekBarnumero_13 = FindViewById<SeekBar>(Resource.Id.seekBar_numero13);
+			SeekBarnumero_14 = FindViewById<SeekBar>(Resource.Id.seekBar_numero14);
+			SeekBarnumero_15 = FindViewById<SeekBar>(Resource.Id.seekBar_numero15);
+			SeekBarnumero_16 = FindViewById<SeekBar>(Resource.Id.seekBar_numero16);
+			SeekBarnumero_24 = FindViewById<SeekBar>(Resource.Id.seekBar_numero24);
+			SeekBarnumero_29 = FindViewById<SeekBar>(Resource.Id.seekBar_numero29);
+			SeekBarnumero_17 = FindViewById<SeekBar>(Resource.Id.seekBar_numero17);
+			SeekBarnumero_18 = FindViewById<SeekBar>(Resource.Id.seekBar_numero18);
+			SeekBarnumero_19 = FindViewById<SeekBar>(Resource.Id.seekBar_numero19);
+			SeekBarnumero_20 = FindViewById<SeekBar>(Resource.Id.seekBar_numero20);
+			SeekBarnumero_25 = FindViewById<SeekBar>(Resource.Id.seekBar_numero25);
+			SeekBarnumero_30 = FindViewById<SeekBar>(Resource.Id.seekBar_numero30);
 			SeekBarnumero_1.ProgressChanged += primo_gruppo_evento;
 			SeekBarnumero_2.ProgressChanged += primo_gruppo_evento;
 			SeekBarnumero_3.ProgressChanged += primo_gruppo_evento;
@@ -290,25 +290,25 @@ namespace sistemi_lite_free.sistemi
 			SeekBarnumero_20.Progress = 3;
 			SeekBarnumero_25.Progress = 4;
 			SeekBarnumero_30.Progress = 5;
-			Button_elabora = FindViewById<Button>(2131427707);
+			Button_elabora = FindViewById<Button>(Resource.Id.button_elabora);
 			Button_elabora.Click += button_elabora_click;
-			text_costo = FindViewById<TextView>(2131427700);
-			seek_costo = FindViewById<SeekBar>(2131427701);
+			text_costo = FindViewById<TextView>(Resource.Id.textView_costo);
+			seek_costo = FindViewById<SeekBar>(Resource.Id.seekBar_costo);
 			seek_costo.ProgressChanged += seek_costo_pro;
 			// The same change to 1 and back to 0 fills text_costo with "1" before the range is
 			// set. The budget then runs from 1 to budget_massimo, which is 50 with Max at 49.
 			seek_costo.Progress = 1;
 			seek_costo.Progress = 0;
 			seek_costo.Max = budget_massimo - 1;
-			text_rischio = FindViewById<TextView>(2131427703);
-			seek_rischio = FindViewById<SeekBar>(2131427704);
+			text_rischio = FindViewById<TextView>(Resource.Id.textView_rischio);
+			seek_rischio = FindViewById<SeekBar>(Resource.Id.seekBar_rischio);
 			seek_rischio.ProgressChanged += seek_rischio_pro;
 			seek_rischio.Progress = 1;
 			seek_rischio.Progress = 0;
 			// With Max at 99 the shown risk runs from 1 to 100.
 			seek_rischio.Max = 99;
-			text_giocata = FindViewById<TextView>(2131427705);
-			seek_giocata = FindViewById<SeekBar>(2131427706);
+			text_giocata = FindViewById<TextView>(Resource.Id.textView_giocata);
+			seek_giocata = FindViewById<SeekBar>(Resource.Id.seekBar_giocata);
 			seek_giocata.ProgressChanged += Seek_giocata_ProgressChanged;
 			seek_giocata.Progress = 1;
 			seek_giocata.Progress = 0;
@@ -319,48 +319,47 @@ namespace sistemi_lite_free.sistemi
 			// inside OnCreate.
 			if (carica)
 			{
-				string[] array = Class_elaboratore_combinazioni.numeri[0];
-				string[] array2 = Class_elaboratore_combinazioni.numeri[1];
-				string[] array3 = Class_elaboratore_combinazioni.numeri[2];
-				string[] array4 = Class_elaboratore_combinazioni.numeri[3];
-				string[] array5 = Class_elaboratore_combinazioni.numeri[4];
+				string[] numeri_carica_1 = Class_elaboratore_combinazioni.numeri[0];
+				string[] numeri_carica_2 = Class_elaboratore_combinazioni.numeri[1];
+				string[] numeri_carica_3 = Class_elaboratore_combinazioni.numeri[2];
+				string[] numeri_carica_4 = Class_elaboratore_combinazioni.numeri[3];
+				string[] numeri_carica_5 = Class_elaboratore_combinazioni.numeri[4];
 				// Each group subtracts its own base, the reverse of the handler offsets: 1, 19,
 				// 37, 55 and 73. A stored 25 in group 2 becomes progress 6 and shows again as 25.
-				SeekBarnumero_1.Progress = Convert.ToInt32(array[0]) - 1;
-				SeekBarnumero_2.Progress = Convert.ToInt32(array[1]) - 1;
-				SeekBarnumero_3.Progress = Convert.ToInt32(array[2]) - 1;
-				SeekBarnumero_4.Progress = Convert.ToInt32(array[3]) - 1;
-				SeekBarnumero_21.Progress = Convert.ToInt32(array[4]) - 1;
-				SeekBarnumero_26.Progress = Convert.ToInt32(array[5]) - 1;
+				SeekBarnumero_1.Progress = Convert.ToInt32(numeri_carica_1[0]) - 1;
+				SeekBarnumero_2.Progress = Convert.ToInt32(numeri_carica_1[1]) - 1;
+				SeekBarnumero_3.Progress = Convert.ToInt32(numeri_carica_1[2]) - 1;
+				SeekBarnumero_4.Progress = Convert.ToInt32(numeri_carica_1[3]) - 1;
+				SeekBarnumero_21.Progress = Convert.ToInt32(numeri_carica_1[4]) - 1;
+				SeekBarnumero_26.Progress = Convert.ToInt32(numeri_carica_1[5]) - 1;
 				// The group 2 base is 19, so a stored 19 goes back to progress 0.
-				SeekBarnumero_5.Progress = Convert.ToInt32(array2[0]) - 19;
-				SeekBarnumero_6.Progress = Convert.ToInt32(array2[1]) - 19;
-				SeekBarnumero_7.Progress = Convert.ToInt32(array2[2]) - 19;
-				SeekBarnumero_8.Progress = Convert.ToInt32(array2[3]) - 19;
-				SeekBarnumero_22.Progress = Convert.ToInt32(array2[4]) - 19;
-				SeekBarnumero_27.Progress = Convert.ToInt32(array2[5]) - 19;
-				SeekBarnumero_9.Progress = Convert.ToInt32(array3[0]) - 37;
-				SeekBarnumero_10.Progress = Convert.ToInt32(array3[1]) - 37;
-				SeekBarnumero_11.Progress = Convert.ToInt32(array3[2]) - 37;
-				SeekBarnumero_12.Progress = Convert.ToInt32(array3[3]) - 37;
-				SeekBarnumero_23.Progress = Convert.ToInt32(array3[4]) - 37;
-				SeekBarnumero_28.Progress = Convert.ToInt32(array3[5]) - 37;
-				SeekBarnumero_13.Progress = Convert.ToInt32(array4[0]) - 55;
-				SeekBarnumero_14.Progress = Convert.ToInt32(array4[1]) - 55;
-				SeekBarnumero_15.Progress = Convert.ToInt32(array4[2]) - 55;
-				SeekBarnumero_16.Progress = Convert.ToInt32(array4[3]) - 55;
-				SeekBarnumero_24.Progress = Convert.ToInt32(array4[4]) - 55;
-				SeekBarnumero_29.Progress = Convert.ToInt32(array4[5]) - 55;
-				SeekBarnumero_17.Progress = Convert.ToInt32(array5[0]) - 73;
-				SeekBarnumero_18.Progress = Convert.ToInt32(array5[1]) - 73;
-				SeekBarnumero_19.Progress = Convert.ToInt32(array5[2]) - 73;
-				SeekBarnumero_20.Progress = Convert.ToInt32(array5[3]) - 73;
-				SeekBarnumero_25.Progress = Convert.ToInt32(array5[4]) - 73;
-				SeekBarnumero_30.Progress = Convert.ToInt32(array5[5]) - 73;
+				SeekBarnumero_5.Progress = Convert.ToInt32(numeri_carica_2[0]) - 19;
+				SeekBarnumero_6.Progress = Convert.ToInt32(numeri_carica_2[1]) - 19;
+				SeekBarnumero_7.Progress = Convert.ToInt32(numeri_carica_2[2]) - 19;
+				SeekBarnumero_8.Progress = Convert.ToInt32(numeri_carica_2[3]) - 19;
+				SeekBarnumero_22.Progress = Convert.ToInt32(numeri_carica_2[4]) - 19;
+				SeekBarnumero_27.Progress = Convert.ToInt32(numeri_carica_2[5]) - 19;
+				SeekBarnumero_9.Progress = Convert.ToInt32(numeri_carica_3[0]) - 37;
+				SeekBarnumero_10.Progress = Convert.ToInt32(numeri_carica_3[1]) - 37;
+				SeekBarnumero_11.Progress = Convert.ToInt32(numeri_carica_3[2]) - 37;
+				SeekBarnumero_12.Progress = Convert.ToInt32(numeri_carica_3[3]) - 37;
+				SeekBarnumero_23.Progress = Convert.ToInt32(numeri_carica_3[4]) - 37;
+				SeekBarnumero_28.Progress = Convert.ToInt32(numeri_carica_3[5]) - 37;
+				SeekBarnumero_13.Progress = Convert.ToInt32(numeri_carica_4[0]) - 55;
+				SeekBarnumero_14.Progress = Convert.ToInt32(numeri_carica_4[1]) - 55;
+				SeekBarnumero_15.Progress = Convert.ToInt32(numeri_carica_4[2]) - 55;
+				SeekBarnumero_16.Progress = Convert.ToInt32(numeri_carica_4[3]) - 55;
+				SeekBarnumero_24.Progress = Convert.ToInt32(numeri_carica_4[4]) - 55;
+				SeekBarnumero_29.Progress = Convert.ToInt32(numeri_carica_4[5]) - 55;
+				SeekBarnumero_17.Progress = Convert.ToInt32(numeri_carica_5[0]) - 73;
+				SeekBarnumero_18.Progress = Convert.ToInt32(numeri_carica_5[1]) - 73;
+				SeekBarnumero_19.Progress = Convert.ToInt32(numeri_carica_5[2]) - 73;
+				SeekBarnumero_20.Progress = Convert.ToInt32(numeri_carica_5[3]) - 73;
+				SeekBarnumero_25.Progress = Convert.ToInt32(numeri_carica_5[4]) - 73;
+				SeekBarnumero_30.Progress = Convert.ToInt32(numeri_carica_5[5]) - 73;
 			}
 			// This header text is set after the bars, so the restore above does not touch it.
-			TextView textView = FindViewById<TextView>(2131427668);
-			textView.Text = "Sistema 30 numeri";
+			FindViewById<TextView>(Resource.Id.textView_titolo_sistema).Text = "Sistema 30 numeri";
 		}
 
 		public override void OnBackPressed()
@@ -543,32 +542,32 @@ namespace sistemi_lite_free.sistemi
 		/// </summary>
 		private void button_elabora_click(object sender, EventArgs e)
 		{
-			bool flag = controlla_ugualianze_gruppo(numero_1.Text, numero_2.Text, numero_3.Text, numero_4.Text, numero_21.Text, numero_26.Text);
-			if (flag)
+			bool uguale = controlla_ugualianze_gruppo(numero_1.Text, numero_2.Text, numero_3.Text, numero_4.Text, numero_21.Text, numero_26.Text);
+			if (uguale)
 			{
 				Toast.MakeText(this, "Tutti i numeri devono essere diversi fra loro,controlla il gruppo 1", ToastLength.Short).Show();
 				return;
 			}
-			flag = controlla_ugualianze_gruppo(numero_5.Text, numero_6.Text, numero_7.Text, numero_8.Text, numero_22.Text, numero_27.Text);
-			if (flag)
+			uguale = controlla_ugualianze_gruppo(numero_5.Text, numero_6.Text, numero_7.Text, numero_8.Text, numero_22.Text, numero_27.Text);
+			if (uguale)
 			{
 				Toast.MakeText(this, "Tutti i numeri devono essere diversi fra loro,controlla il gruppo 2", ToastLength.Short).Show();
 				return;
 			}
-			flag = controlla_ugualianze_gruppo(numero_9.Text, numero_10.Text, numero_11.Text, numero_12.Text, numero_23.Text, numero_28.Text);
-			if (flag)
+			uguale = controlla_ugualianze_gruppo(numero_9.Text, numero_10.Text, numero_11.Text, numero_12.Text, numero_23.Text, numero_28.Text);
+			if (uguale)
 			{
 				Toast.MakeText(this, "Tutti i numeri devono essere diversi fra loro,controlla il gruppo 3", ToastLength.Short).Show();
 				return;
 			}
-			flag = controlla_ugualianze_gruppo(numero_13.Text, numero_14.Text, numero_15.Text, numero_16.Text, numero_24.Text, numero_29.Text);
-			if (flag)
+			uguale = controlla_ugualianze_gruppo(numero_13.Text, numero_14.Text, numero_15.Text, numero_16.Text, numero_24.Text, numero_29.Text);
+			if (uguale)
 			{
 				Toast.MakeText(this, "Tutti i numeri devono essere diversi fra loro,controlla il gruppo 4", ToastLength.Short).Show();
 				return;
 			}
-			flag = controlla_ugualianze_gruppo(numero_17.Text, numero_18.Text, numero_19.Text, numero_20.Text, numero_25.Text, numero_30.Text);
-			if (flag)
+			uguale = controlla_ugualianze_gruppo(numero_17.Text, numero_18.Text, numero_19.Text, numero_20.Text, numero_25.Text, numero_30.Text);
+			if (uguale)
 			{
 				Toast.MakeText(this, "Tutti i numeri devono essere diversi fra loro,controlla il gruppo 5", ToastLength.Short).Show();
 				return;
@@ -576,18 +575,18 @@ namespace sistemi_lite_free.sistemi
 			// The arrays keep the same slot order as the restore in OnCreate, numero_1 to 4, then
 			// 21, then 26, and likewise for the other groups. Changing the order here would
 			// shuffle the numbers on the next restore.
-			string[] gruppo_numeri = new string[6] { numero_1.Text, numero_2.Text, numero_3.Text, numero_4.Text, numero_21.Text, numero_26.Text };
-			string[] gruppo_numeri2 = new string[6] { numero_5.Text, numero_6.Text, numero_7.Text, numero_8.Text, numero_22.Text, numero_27.Text };
-			string[] gruppo_numeri3 = new string[6] { numero_9.Text, numero_10.Text, numero_11.Text, numero_12.Text, numero_23.Text, numero_28.Text };
-			string[] gruppo_numeri4 = new string[6] { numero_13.Text, numero_14.Text, numero_15.Text, numero_16.Text, numero_24.Text, numero_29.Text };
-			string[] gruppo_numeri5 = new string[6] { numero_17.Text, numero_18.Text, numero_19.Text, numero_20.Text, numero_25.Text, numero_30.Text };
-			Class_elaboratore_combinazioni class_elaboratore_combinazioni = new Class_elaboratore_combinazioni();
+			string[] gruppo_numeri_1 = new string[6] { numero_1.Text, numero_2.Text, numero_3.Text, numero_4.Text, numero_21.Text, numero_26.Text };
+			string[] gruppo_numeri_2 = new string[6] { numero_5.Text, numero_6.Text, numero_7.Text, numero_8.Text, numero_22.Text, numero_27.Text };
+			string[] gruppo_numeri_3 = new string[6] { numero_9.Text, numero_10.Text, numero_11.Text, numero_12.Text, numero_23.Text, numero_28.Text };
+			string[] gruppo_numeri_4 = new string[6] { numero_13.Text, numero_14.Text, numero_15.Text, numero_16.Text, numero_24.Text, numero_29.Text };
+			string[] gruppo_numeri_5 = new string[6] { numero_17.Text, numero_18.Text, numero_19.Text, numero_20.Text, numero_25.Text, numero_30.Text };
+			Class_elaboratore_combinazioni avvia_elaboratore = new Class_elaboratore_combinazioni();
 			// The cost, risk and stake labels are parsed back to integers. This relies on their
 			// handlers having filled them in OnCreate, 1 at the least.
-			flag = class_elaboratore_combinazioni.elabora(Class_elaboratore_combinazioni.tipo_sist.sistema_30, Convert.ToInt32(text_costo.Text), Convert.ToInt32(text_rischio.Text), Convert.ToInt32(text_giocata.Text), gruppo_numeri, gruppo_numeri2, gruppo_numeri3, gruppo_numeri4, gruppo_numeri5);
+			bool ok = avvia_elaboratore.elabora(Class_elaboratore_combinazioni.tipo_sist.sistema_30, Convert.ToInt32(text_costo.Text), Convert.ToInt32(text_rischio.Text), Convert.ToInt32(text_giocata.Text), gruppo_numeri_1, gruppo_numeri_2, gruppo_numeri_3, gruppo_numeri_4, gruppo_numeri_5);
 			// On failure the player stays on this screen with the same choices. Only on success
 			// does the result screen open.
-			if (!flag)
+			if (!ok)
 			{
 				Toast.MakeText(this, "Errore nell'elaborazione del sistema riprova", ToastLength.Long).Show();
 			}
