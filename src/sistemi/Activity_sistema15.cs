@@ -196,9 +196,7 @@ namespace sistemi_lite_free.sistemi
                 
             }
             //imposto il titolo dell'app
-            TextView text = FindViewById<TextView>(Resource.Id.text_titolo_app);
-
-            text.Text = "Sistema 15 numeri";
+            FindViewById<TextView>(Resource.Id.text_titolo_app).Text = "Sistema 15 numeri";
         }
 
         public override void OnBackPressed()

@@ -290,8 +290,7 @@ namespace sistemi_lite_free.sistemi
                 SeekBarnumero_25.Progress = Convert.ToInt32(numeri_carica_5[4]) - 73;
             }
 
-            TextView titolo_listenercollegato = FindViewById<TextView>(Resource.Id.titolo_listdacollegare);
-            titolo_listenercollegato.Text = "Sistema 25 numeri";
+            FindViewById<TextView>(Resource.Id.titolo_listdacollegare).Text = "Sistema 25 numeri";
         }
 
         public override void OnBackPressed()
