@@ -81,8 +81,6 @@ namespace sistemi_lite_free
             // and combination pairs, not distinct draws.
             foreach (Archivio ar in archi)
             {
-                var a = ar;
-
                 //bari
                 for (int i=0;i<numeri.Count;i++)
                 {
@@ -491,16 +489,16 @@ namespace sistemi_lite_free
             String temp = "";
             for (int i=0;i<tt.Length ;i++)
             {
-                bool x = false;
+                bool numerico = false;
                 try
                 {
-                    x = string_is_numeric(tt[i]);
+                    numerico = string_is_numeric(tt[i]);
                 }
                 catch (Exception ex)
                 {
-                    x = false;
+                    numerico = false;
                 }
-                if (x)
+                if (numerico)
                 {
                     // Every kept piece adds a trailing ';', which the resize below cuts off.
                     temp += ritorna_numeri(tt[i]) + ";";
