@@ -1486,8 +1486,8 @@ namespace sistemi_lite_free
 
 
                 // The check goes over every ordered pair, which covers each pair twice. Any match
-                // sets cero, and the whole draw is made again.
-                bool cero = false;
+                // sets uguale, and the whole draw is made again.
+                bool uguale = false;
                 for (int i = 0; i < combo.Length; i++)
                 {
                     for (int j = 0; j < combo.Length; j++)
@@ -1496,12 +1496,12 @@ namespace sistemi_lite_free
                         {
                             if (combo[i] == combo[j])
                             {
-                                cero = true;
+                                uguale = true;
                             }
                         }
                     }
                 }
-                if (!cero) trovato = true;
+                if (!uguale) trovato = true;
             } while (!trovato);
             return combo;
         }
@@ -1525,7 +1525,7 @@ namespace sistemi_lite_free
                 combo[9] = "";
 
 
-                bool cero = false;
+                bool uguale = false;
                 // Length - 1 leaves out the blank tenth slot. It would otherwise match nothing,
                 // but this keeps the check to real numbers only.
                 for (int i = 0; i < combo.Length - 1; i++)
@@ -1536,12 +1536,12 @@ namespace sistemi_lite_free
                         {
                             if (combo[i] == combo[j])
                             {
-                                cero = true;
+                                uguale = true;
                             }
                         }
                     }
                 }
-                if (!cero) trovato = true;
+                if (!uguale) trovato = true;
             } while (!trovato);
             return combo;
         }
@@ -1565,7 +1565,7 @@ namespace sistemi_lite_free
                 combo[9] = "";
 
 
-                bool cero = false;
+                bool uguale = false;
                 // Leaves out the two blank slots. Comparing them to each other would count them as
                 // a duplicate and redraw without end.
                 for (int i = 0; i < combo.Length - 2; i++)
@@ -1576,12 +1576,12 @@ namespace sistemi_lite_free
                         {
                             if (combo[i] == combo[j])
                             {
-                                cero = true;
+                                uguale = true;
                             }
                         }
                     }
                 }
-                if (!cero) trovato = true;
+                if (!uguale) trovato = true;
             } while (!trovato);
             return combo;
         }
@@ -1602,7 +1602,7 @@ namespace sistemi_lite_free
                 combo5[3] = random_1_numero(x);
                 combo5[4] = random_1_numero(x);
 
-                bool cero = false;
+                bool uguale = false;
                 for (int i = 0; i < combo5.Length; i++)
                 {
                     for (int j = 0; j < combo5.Length; j++)
@@ -1611,12 +1611,12 @@ namespace sistemi_lite_free
                         {
                             if (combo5[i] == combo5[j])
                             {
-                                cero = true;
+                                uguale = true;
                             }
                         }
                     }
                 }
-                if (!cero) trovato = true;
+                if (!uguale) trovato = true;
             } while (!trovato);
             return combo5;
         }
