@@ -33,7 +33,7 @@ namespace sistemi_lite_free {
         private TextView est3, num31, num32, num33, num34, num35, est4, num41, num42, num43, num44, num45, est5, num51, num52, num53, num54, num55;
         private TextView est6, num61, num62, num63, num64, num65, est7, num71, num72, num73, num74, num75, est8, num81, num82, num83, num84, num85;
         private TextView est9, num91, num92, num93, num94, num95, est10, num101, num102, num103, num104, num105, est11, num111, num112, num113, num114, num115;
-        private TabHost h; private LinearLayout liner_vis_main1;
+        private TabHost schede; private LinearLayout liner_vis_main1;
         private ListView lista_sistemi;
         private TextView valnevel_facebook, Versione_pro;
         private Button carica_numeri, carica_progetto, archivio, pro, aggiorna_info;
@@ -179,15 +179,15 @@ namespace sistemi_lite_free {
             testo_caricamento = FindViewById<TextView>(Resource.Id.testo_caricamento);
 
             line_pub = FindViewById<LinearLayout>(Resource.Id.linear_pub);
-            h = FindViewById<TabHost>(Resource.Id.tabHost1);
+            schede = FindViewById<TabHost>(Resource.Id.tabHost1);
             // The tabs and the banner stay hidden until remoto has loaded data, either online or
             // offline, and shows them.
-            h.Visibility = ViewStates.Gone;
+            schede.Visibility = ViewStates.Gone;
 
             line_pub.Visibility = ViewStates.Gone;
 
             testo_caricamento.Visibility = ViewStates.Visible;
-            h.Setup();
+            schede.Setup();
             CreateTab(Resource.Id.linear_main1, "Home", "Home", Resource.Drawable.main1);
             CreateTab(Resource.Id.linear_main2, "Stat", "Stat", Resource.Drawable.main2);
             CreateTab(Resource.Id.linear_main3, "Sist", "Sist", Resource.Drawable.main3);
@@ -233,13 +233,13 @@ namespace sistemi_lite_free {
                 operazioni();
             } else {
                 String[] permissions = { Manifest.Permission.ReadExternalStorage, Manifest.Permission.WriteExternalStorage };
-                ActivityCompat.RequestPermissions(this, permissions, REQUEST_RECORD_AUDIO_PERMISSION);
+                ActivityCompat.RequestPermissions(this, permissions, RICHIESTA_PERMESSI);
             }
         }
-        const int REQUEST_RECORD_AUDIO_PERMISSION = 200;
+        const int RICHIESTA_PERMESSI = 200;
         public override void OnRequestPermissionsResult(int requestCode,
             string[] permissions, [GeneratedEnum] Android.Content.PM.Permission[] grantResults) {
-            if (requestCode == REQUEST_RECORD_AUDIO_PERMISSION) {
+            if (requestCode == RICHIESTA_PERMESSI) {
                 // grantResults follows the order of the permissions array requested in permesso:
                 // index 0 is read and index 1 is write. An interrupted request gives empty arrays.
                 bool ok1 = grantResults.Length == 2 && grantResults[0] == Android.Content.PM.Permission.Granted;
@@ -293,11 +293,11 @@ namespace sistemi_lite_free {
             base.OnPause();
         }
         private void CreateTab(int linear, string tag, string label, int drawableId) {
-            var tab = h.NewTabSpec(tag);
+            var tab = schede.NewTabSpec(tag);
             Drawable d = Resources.GetDrawable(drawableId);
             tab.SetIndicator("", d);
             tab.SetContent(linear);
-            h.AddTab(tab);
+            schede.AddTab(tab);
         }
         #region main1
         private void create_main1() {
@@ -518,8 +518,7 @@ namespace sistemi_lite_free {
             ProgressDialog progessd = ProgressDialog.Show(this, "Caricamento...", "Caricamento dati", true);
             new Thread(new ThreadStart(delegate {
                 try {
-                    int przstatis = leggi_statistiche();
-                    switch (przstatis) {
+                    switch (leggi_statistiche()) {
                         case 1: //versione statistiche non valida
                             act.RunOnUiThread(() => Android.Widget.Toast.MakeText(act, "Versione statistiche obsoleta aggiorna l'app", Android.Widget.ToastLength.Long).Show());
                             sta_attiva = false;
@@ -580,9 +579,7 @@ namespace sistemi_lite_free {
         /// Agg_statistiche_Click, which resets the structure.
         /// </summary>
         private int leggi_statistiche() {
-            string scaricato = "";
-            Class_web pp = new Class_web();
-            scaricato = leggi_statistiche_server();
+            string scaricato = leggi_statistiche_server();
             if (scaricato == String.Empty) {
                 return 2;
             }
@@ -590,108 +587,108 @@ namespace sistemi_lite_free {
             // Splitting "versione@@valore" on the single char '@' leaves an empty element at index
             // 1. For example, "1@@a@b" gives ["1", "", "a", "b"], so the sections of valore start
             // at index 2.
-            string[] ind21 = scaricato.Split('@');
-            if (Convert.ToInt32(ind21[0]) != versione_statistiche) {
+            string[] sezioni = scaricato.Split('@');
+            if (Convert.ToInt32(sezioni[0]) != versione_statistiche) {
                 return 1;
             }
-            string[] per_ritardi = ind21[2].Split(';');
+            string[] per_ritardi = sezioni[2].Split(';');
             Stattistiche_stru.ritardi = new List<string[]>();
             for (int op = 0; op < per_ritardi.Length; op++) {
                 // Each row holds at most 10 "number:value" pairs, flattened into 20 slots. More
                 // pairs overflow the array, and fewer leave the trailing slots null.
                 string[] temp = new string[20];
                 // Rows are separated by ';', pairs by '|', and a number from its value by ':'. A
-                // pair without ':' makes bi[1] throw.
-                string[] su = per_ritardi[op].Split('|');
+                // pair without ':' makes parti[1] throw.
+                string[] coppie = per_ritardi[op].Split('|');
                 int pos = 0;
-                for (int ok = 0; ok < su.Length; ok++) {
-                    string[] bi = su[ok].Split(':');
-                    temp[pos] = bi[0];
+                for (int ok = 0; ok < coppie.Length; ok++) {
+                    string[] parti = coppie[ok].Split(':');
+                    temp[pos] = parti[0];
                     pos++;
-                    temp[pos] = bi[1];
+                    temp[pos] = parti[1];
                     pos++;
                 }
                 Stattistiche_stru.ritardi.Add(temp);
             }
 
-            string[] f17 = ind21[3].Split(';');
+            string[] f17 = sezioni[3].Split(';');
             Stattistiche_stru.frequenze_17 = new List<string[]>();
             for (int op = 0; op < f17.Length; op++) {
                 string[] temp = new string[20];
-                string[] su = f17[op].Split('|');
+                string[] coppie = f17[op].Split('|');
                 int pos = 0;
-                for (int ok = 0; ok < su.Length; ok++) {
-                    string[] bi = su[ok].Split(':');
-                    temp[pos] = bi[0];
+                for (int ok = 0; ok < coppie.Length; ok++) {
+                    string[] parti = coppie[ok].Split(':');
+                    temp[pos] = parti[0];
                     pos++;
-                    temp[pos] = bi[1];
+                    temp[pos] = parti[1];
                     pos++;
                 }
                 Stattistiche_stru.frequenze_17.Add(temp);
             }
 
-            string[] f3an = ind21[4].Split(';');
+            string[] f3an = sezioni[4].Split(';');
             Stattistiche_stru.frequenze_3_anni = new List<string[]>();
             for (int op = 0; op < f3an.Length; op++) {
                 string[] temp = new string[20];
-                string[] su = f3an[op].Split('|');
+                string[] coppie = f3an[op].Split('|');
                 int pos = 0;
-                for (int ok = 0; ok < su.Length; ok++) {
-                    string[] bi = su[ok].Split(':');
-                    temp[pos] = bi[0];
+                for (int ok = 0; ok < coppie.Length; ok++) {
+                    string[] parti = coppie[ok].Split(':');
+                    temp[pos] = parti[0];
                     pos++;
-                    temp[pos] = bi[1];
+                    temp[pos] = parti[1];
                     pos++;
                 }
                 Stattistiche_stru.frequenze_3_anni.Add(temp);
             }
 
-            string[] fass = ind21[5].Split(';');
+            string[] fass = sezioni[5].Split(';');
             Stattistiche_stru.frequenze_assoluta = new List<string[]>();
             for (int op = 0; op < fass.Length; op++) {
                 string[] temp = new string[20];
-                string[] su = fass[op].Split('|');
+                string[] coppie = fass[op].Split('|');
                 int pos = 0;
-                for (int ok = 0; ok < su.Length; ok++) {
-                    string[] bi = su[ok].Split(':');
-                    temp[pos] = bi[0];
+                for (int ok = 0; ok < coppie.Length; ok++) {
+                    string[] parti = coppie[ok].Split(':');
+                    temp[pos] = parti[0];
                     pos++;
-                    temp[pos] = bi[1];
+                    temp[pos] = parti[1];
                     pos++;
                 }
                 Stattistiche_stru.frequenze_assoluta.Add(temp);
             }
 
-            string[] ambi_fre = ind21[6].Split(';');
+            string[] ambi_fre = sezioni[6].Split(';');
             Stattistiche_stru.ambi_fre = new string[ambi_fre.Length];
             for (int ambi = 0; ambi < ambi_fre.Length; ambi++) {
                 Stattistiche_stru.ambi_fre[ambi] = ambi_fre[ambi];
             }
-            string[] terno_fre = ind21[7].Split(';');
+            string[] terno_fre = sezioni[7].Split(';');
             Stattistiche_stru.terno_fre = new string[terno_fre.Length];
             for (int te = 0; te < terno_fre.Length; te++) {
                 Stattistiche_stru.terno_fre[te] = terno_fre[te];
             }
-            string[] quaterna_fre = ind21[8].Split(';');
+            string[] quaterna_fre = sezioni[8].Split(';');
             Stattistiche_stru.quaterna_fre = new string[quaterna_fre.Length];
             for (int quat = 0; quat < quaterna_fre.Length; quat++) {
                 Stattistiche_stru.quaterna_fre[quat] = quaterna_fre[quat];
             }
-            string[] rit_amb = ind21[9].Split(';');
+            string[] rit_amb = sezioni[9].Split(';');
             Stattistiche_stru.ambate_rit = new List<string[]>();
             for (int te = 0; te < rit_amb.Length; te++) {
                 int poss = 0;
                 // Each row of ambate_rit is stored as its ','-separated parts, at whatever length
                 // the row has.
-                string[] pp1 = rit_amb[te].Split(',');
-                string[] pul = new string[pp1.Length];
-                for (int l = 0; l < pp1.Length; l++) {
-                    pul[poss] = pp1[l];
+                string[] valori = rit_amb[te].Split(',');
+                string[] pul = new string[valori.Length];
+                for (int l = 0; l < valori.Length; l++) {
+                    pul[poss] = valori[l];
                     poss++;
                 }
                 Stattistiche_stru.ambate_rit.Add(pul);
             }
-            string[] al_ritardari_amb = ind21[10].Split(';');
+            string[] al_ritardari_amb = sezioni[10].Split(';');
             Stattistiche_stru.ambi_rit = new string[al_ritardari_amb.Length];
             for (int te = 0; te < al_ritardari_amb.Length; te++) {
                 Stattistiche_stru.ambi_rit[te] = al_ritardari_amb[te];
@@ -972,8 +969,7 @@ namespace sistemi_lite_free {
                     try {
                         carica_salvataggi();
                     } catch (Exception er) {
-                        Class_errori pp1 = new Class_errori();
-                        pp1.scrivi_errore("MainActivity.carica_salvataggi", er.ToString());
+                        new Class_errori().scrivi_errore("MainActivity.carica_salvataggi", er.ToString());
                     }
                 }
             }
@@ -988,30 +984,30 @@ namespace sistemi_lite_free {
             while (true) {
                 list_salvataggi = new List<Class_lista_salvataggi>();
                 d = new DirectoryInfo(MainActivity.percorso_cartella_progetti);
-                // For example, 23 files give cal 2 and pp 3, so there are 3 pages. Page index 2
-                // covers files 20 to 22 (inizio 20, fine 23), and page index 1 covers files 10 to
-                // 19.
-                int cal = (d.GetFiles().Length / 10);
-                int pp = d.GetFiles().Length % 10;
+                // For example, 23 files give pagine_piene 2 and resto 3, so there are 3 pages.
+                // Page index 2 covers files 20 to 22 (inizio 20, fine 23), and page index 1 covers
+                // files 10 to 19.
+                int pagine_piene = (d.GetFiles().Length / 10);
+                int resto = d.GetFiles().Length % 10;
                 // With no files, the list is cleared and the page label is left as it was.
-                if (cal == 0 && pp == 0) {
+                if (pagine_piene == 0 && resto == 0) {
                     lista_salvataggi.Adapter = new Class_custom_listview_salvataggio(this, list_salvataggi);
                     return;
                 }
 
-                numero_massimo_salvataggi = cal;
+                numero_massimo_salvataggi = pagine_piene;
 
-                if (pp != 0) {
-                    numero_massimo_salvataggi = cal + 1;
+                if (resto != 0) {
+                    numero_massimo_salvataggi = pagine_piene + 1;
                 }
 
                 if (numero_salvataggi < numero_massimo_salvataggi) {
-                    if (numero_salvataggi == cal) {
+                    if (numero_salvataggi == pagine_piene) {
                         inizio = (numero_salvataggi * 10);
-                        fine = ((numero_salvataggi * 10) + pp);
+                        fine = ((numero_salvataggi * 10) + resto);
                     }
 
-                    if (numero_salvataggi < cal) {
+                    if (numero_salvataggi < pagine_piene) {
                         inizio = (numero_salvataggi * 10);
                         fine = ((numero_salvataggi * 10) + 10);
                     }
@@ -1029,39 +1025,39 @@ namespace sistemi_lite_free {
 
 
             for (int m = inizio; m < fine; m++) {
-                FileInfo ftt = infofile[m];
+                FileInfo file_salvataggio = infofile[m];
 
-                Class_lista_salvataggi pp1 = new Class_lista_salvataggi();
+                Class_lista_salvataggi salvataggio = new Class_lista_salvataggi();
                 string tst = "";
 
-                StreamReader reader = new StreamReader(ftt.FullName);
+                StreamReader reader = new StreamReader(file_salvataggio.FullName);
                 using (reader) {
                     tst = reader.ReadToEnd();
                 }
-                string[] braywy = tst.Split(';');
-                pp1.nome_file = Path.GetFileNameWithoutExtension(ftt.FullName);
+                string[] campi = tst.Split(';');
+                salvataggio.nome_file = Path.GetFileNameWithoutExtension(file_salvataggio.FullName);
                 // The file is split on ';'. The first field is the system type and the remaining
                 // fields are counted as combinations, so "T;a;b" gives type "T" with 2
                 // combinations.
-                pp1.combinazioni = braywy.Length - 1;
-                pp1.tipo_file = braywy[0];
+                salvataggio.combinazioni = campi.Length - 1;
+                salvataggio.tipo_file = campi[0];
                 // Wins are checked only after a successful load. Otherwise the drawn numbers held
                 // by GLOBALI may not belong to the latest draw, and the offline notice is shown.
                 if (caricamento_ok) {
-                    if (controlla_vincite(pp1.nome_file)) {
-                        pp1.ok_vincita = true;
+                    if (controlla_vincite(salvataggio.nome_file)) {
+                        salvataggio.ok_vincita = true;
                     } else {
-                        pp1.ok_vincita = false;
+                        salvataggio.ok_vincita = false;
                     }
                     lista_salavataggi_offline.Visibility = ViewStates.Gone;
                 } else {
-                    pp1.ok_vincita = false;//visualizza img solo se caricato
+                    salvataggio.ok_vincita = false;//visualizza img solo se caricato
                     lista_salavataggi_offline.Visibility = ViewStates.Visible;
                 }
-                if (pp1.tipo_file == String.Empty || pp1.tipo_file == null) {
-                    pp1.tipo_file = "Sistema senza titolo";
+                if (salvataggio.tipo_file == String.Empty || salvataggio.tipo_file == null) {
+                    salvataggio.tipo_file = "Sistema senza titolo";
                 }
-                list_salvataggi.Add(pp1);
+                list_salvataggi.Add(salvataggio);
             }
 
 
@@ -1076,11 +1072,8 @@ namespace sistemi_lite_free {
         /// the project that was just loaded. A missing project counts as no win.
         /// </summary>
         private bool controlla_vincite(string nome) {
-            sistemi.Class_salvataggio sl = new sistemi.Class_salvataggio();
-            bool pres = sl.carica(this, nome);
-            if (pres) {
-                vin.Class_vincite viscenti = new vin.Class_vincite();
-                return viscenti.controllo_vincite(this);
+            if (new sistemi.Class_salvataggio().carica(this, nome)) {
+                return new vin.Class_vincite().controllo_vincite(this);
             }
             return false;
         }
@@ -1123,8 +1116,7 @@ namespace sistemi_lite_free {
                         elimina.SetImageResource(Resource.Drawable.cestino_rosso);
                     });
 
-                    Dialog infori = alerBack.Create();
-                    infori.Show();
+                    alerBack.Create().Show();
                     return;
                 }
             } catch (Exception) {
@@ -1146,27 +1138,20 @@ namespace sistemi_lite_free {
                     return;
                 }
 
-                sistemi.Class_salvataggio sl = new sistemi_lite_free.sistemi.Class_salvataggio();
-                bool pres = sl.carica(this, list_salvataggi[e.Position].nome_file);
-                if (!pres) {
+                if (!new sistemi_lite_free.sistemi.Class_salvataggio().carica(this, list_salvataggi[e.Position].nome_file)) {
                     return;
                 }
-                Class_elaboratore_combinazioni main = new Class_elaboratore_combinazioni();
-
-                main.apri_sistema(this);
+                new Class_elaboratore_combinazioni().apri_sistema(this);
             });
 
             alerBack1.SetNegativeButton("Numeri", (senderAlert, args) => {
-                sistemi.Class_salvataggio sl = new sistemi.Class_salvataggio();
-                bool pres = sl.carica(this, list_salvataggi[e.Position].nome_file);
-                if (!pres) {
+                if (!new sistemi.Class_salvataggio().carica(this, list_salvataggi[e.Position].nome_file)) {
                     return;
                 }
                 this.StartActivity(typeof(sistemi.Activity_visualizza_sistema));
             });
 
-            Dialog infori1 = alerBack1.Create();
-            infori1.Show();
+            alerBack1.Create().Show();
         }
         private void Indietro_Click(object sender, EventArgs e) {
             numero_salvataggi = (numero_salvataggi - 1);
@@ -1204,8 +1189,7 @@ namespace sistemi_lite_free {
         }
 
         private void Testo_errore_Click(object sender, EventArgs e) {
-            Class_errori pp1 = new Class_errori();
-            pp1.invia_errore(this);
+            new Class_errori().invia_errore(this);
         }
         #endregion main_6
 
@@ -1324,7 +1308,7 @@ namespace sistemi_lite_free {
                     RunOnUiThread(() => generatore_numeri[4].Text = random_1_numero(numeri_90));
                 }
             }
-            bool disblocca;
+            bool uguale;
             string num1 = "";
             string num2 = "";
             string num3 = "";
@@ -1338,18 +1322,18 @@ namespace sistemi_lite_free {
                 num3 = random_1_numero(numeri_90);
                 num4 = random_1_numero(numeri_90);
                 num5 = random_1_numero(numeri_90);
-                disblocca = false;
-                if (num1 == num2) { disblocca = true; }
-                if (num1 == num3) { disblocca = true; }
-                if (num1 == num4) { disblocca = true; }
-                if (num1 == num5) { disblocca = true; }
-                if (num2 == num3) { disblocca = true; }
-                if (num2 == num4) { disblocca = true; }
-                if (num2 == num5) { disblocca = true; }
-                if (num3 == num4) { disblocca = true; }
-                if (num3 == num5) { disblocca = true; }
-                if (num4 == num5) { disblocca = true; }
-            } while (disblocca);
+                uguale = false;
+                if (num1 == num2) { uguale = true; }
+                if (num1 == num3) { uguale = true; }
+                if (num1 == num4) { uguale = true; }
+                if (num1 == num5) { uguale = true; }
+                if (num2 == num3) { uguale = true; }
+                if (num2 == num4) { uguale = true; }
+                if (num2 == num5) { uguale = true; }
+                if (num3 == num4) { uguale = true; }
+                if (num3 == num5) { uguale = true; }
+                if (num4 == num5) { uguale = true; }
+            } while (uguale);
 
             RunOnUiThread(() => generatore_numeri[0].Text = num1);
             RunOnUiThread(() => generatore_numeri[1].Text = num2);
@@ -1384,8 +1368,7 @@ namespace sistemi_lite_free {
             gen_attivo = false;
         }
         private string random_1_numero(int[] gruppo) {
-            int random = RandomNumber(0, gruppo.Length);
-            return Convert.ToString(gruppo[random]);
+            return Convert.ToString(gruppo[RandomNumber(0, gruppo.Length)]);
         }
         /// <summary>
         /// Next's upper bound is exclusive, so the result is between min and max - 1. The lock
@@ -1628,8 +1611,7 @@ namespace sistemi_lite_free {
                 leggi_of(ref tes, leggi_edizione_lotto_offline9);
                 leggi_of(ref tes, leggi_edizione_lotto_offline10);
                 leggi_of(ref tes, leggi_edizione_lotto_offline11);
-                Class_tempo tmp = new Class_tempo();
-                tes += tmp.testo_data_odierna_piu_ora();
+                tes += new Class_tempo().testo_data_odierna_piu_ora();
                 using (StreamWriter goj = new StreamWriter(MainActivity.file_offline)) {
                     goj.Write(tes);
                 }
@@ -1821,7 +1803,7 @@ namespace sistemi_lite_free {
                 risp = leggi_offline();
                 if (!risp) {
                     RunOnUiThread(() => Toast.MakeText(this, "Dati offline non letti", ToastLength.Long).Show());
-                    RunOnUiThread(() => h.Visibility = ViewStates.Visible);
+                    RunOnUiThread(() => schede.Visibility = ViewStates.Visible);
                     RunOnUiThread(() => line_pub.Visibility = ViewStates.Visible);
                     RunOnUiThread(() => visualizza_grafica());
                     RunOnUiThread(() => testo_caricamento.Visibility = ViewStates.Gone);
@@ -1832,7 +1814,7 @@ namespace sistemi_lite_free {
                 // list built there marks winning projects.
                 RunOnUiThread(() => {
                     caricamento_ok = true;
-                    h.Visibility = ViewStates.Visible;
+                    schede.Visibility = ViewStates.Visible;
                     line_pub.Visibility = ViewStates.Visible;
                     visualizza_grafica();
                     carica_salvataggi();
@@ -1847,10 +1829,7 @@ namespace sistemi_lite_free {
                 testo_caricamento.Text = "Connessione avvenuta " + System.Environment.NewLine + "leggo ed elaboro i dati";
             });
             Thread.Sleep(2000);
-            int task = 1;
-            // The value 1 is only a placeholder; dividi_da_mio_sito always replaces it.
-            task = dividi_da_mio_sito(scaricato);
-            switch (task) {
+            switch (dividi_da_mio_sito(scaricato)) {
                 case 0://elaborati correttamente salvo i dati offline
 
                     // The offline copy is written only after a full parse, so a bad payload never
@@ -1864,7 +1843,7 @@ namespace sistemi_lite_free {
                             // adapter from the project folder, so the second run shows the same
                             // files.
                             carica_salvataggi();
-                            h.Visibility = ViewStates.Visible;
+                            schede.Visibility = ViewStates.Visible;
                             line_pub.Visibility = ViewStates.Visible;
                             visualizza_grafica();
                             carica_salvataggi();
@@ -1876,7 +1855,7 @@ namespace sistemi_lite_free {
                         Toast.MakeText(this, "Errore elaborazione dati", ToastLength.Long).Show();
                         aggiornamento = false;
                         caricamento_ok = false;
-                        h.Visibility = ViewStates.Visible;
+                        schede.Visibility = ViewStates.Visible;
                         line_pub.Visibility = ViewStates.Visible;
                         visualizza_grafica();
                         testo_caricamento.Visibility = ViewStates.Gone;
@@ -1899,7 +1878,7 @@ namespace sistemi_lite_free {
                     if (!risp) {
                         RunOnUiThread(() => Toast.MakeText(this, "Dati offline non letti", ToastLength.Long).Show());
                         caricamento_ok = false;
-                        RunOnUiThread(() => h.Visibility = ViewStates.Visible);
+                        RunOnUiThread(() => schede.Visibility = ViewStates.Visible);
                         RunOnUiThread(() => line_pub.Visibility = ViewStates.Visible);
                         RunOnUiThread(() => visualizza_grafica());
                         RunOnUiThread(() => testo_caricamento.Visibility = ViewStates.Gone);
@@ -1907,7 +1886,7 @@ namespace sistemi_lite_free {
                     }
                     RunOnUiThread(() => {
                         caricamento_ok = true;
-                        h.Visibility = ViewStates.Visible;
+                        schede.Visibility = ViewStates.Visible;
                         line_pub.Visibility = ViewStates.Visible;
                         visualizza_grafica();
                         carica_salvataggi();
@@ -1924,8 +1903,7 @@ namespace sistemi_lite_free {
         }
         private void scrivi_file_permesso_aggiornamento() {
             using (StreamWriter wrie = new StreamWriter(file_tempo_aggiornamento)) {
-                Class_tempo tmp = new Class_tempo();
-                wrie.Write(tmp.testo_data_odierna_piu_ora());
+                wrie.Write(new Class_tempo().testo_data_odierna_piu_ora());
             }
         }
         /// <summary>
@@ -1956,8 +1934,7 @@ namespace sistemi_lite_free {
             string[] tt = tot[0].Split('/');
             string[] ot = tot[1].Split(':');
 
-            Class_tempo tmp = new Class_tempo();
-            string[] totz = tmp.testo_data_odierna_piu_ora().Split(null as char[]);
+            string[] totz = new Class_tempo().testo_data_odierna_piu_ora().Split(null as char[]);
             string[] ttz = totz[0].Split('/');
             string[] otz = totz[1].Split(':');
 
@@ -1981,10 +1958,10 @@ namespace sistemi_lite_free {
         /// 0 on success, 1 when the version differs from versione_web, and 2 when any field is
         /// missing or out of range, a version that is not a number among them.
         /// </summary>
-        private int dividi_da_mio_sito(string html) {
-            string[] va = html.Split('@');
+        private int dividi_da_mio_sito(string scaricato) {
+            string[] parti = scaricato.Split('@');
             int versione;
-            if (!int.TryParse(va[0], out versione)) {
+            if (!int.TryParse(parti[0], out versione)) {
                 return 2;
             }
             if (versione_web != versione) {
@@ -1995,7 +1972,7 @@ namespace sistemi_lite_free {
                 // The Lotto part is split on ':' into the date (index 0), the contest number
                 // (index 1), then 11 wheels of 6 fields each. Wheel k (0-based) starts at 2 + 6k:
                 // index 2 for the first and index 62 for the eleventh, ending at index 67.
-                string[] ruo = va[1].Split(':');
+                string[] ruo = parti[1].Split(':');
                 leggi_edizione_lotto_data_offline = ruo[0];
                 leggi_edizione_lotto_concorso_offline = ruo[1];
                 // Each leggi_edizione_lotto_offline array keeps all 6 fields, the label first and
@@ -2045,7 +2022,7 @@ namespace sistemi_lite_free {
                 // The 10eLotto part follows the same pattern: date, contest, then 21 values at
                 // indexes 2 to 22. That is 20 drawn numbers plus one extra value, which goes to
                 // the Resource.Id.voce view.
-                string[] spl_dieci = va[2].Split(':');
+                string[] spl_dieci = parti[2].Split(':');
                 leggi_edizione_dieci_lotto_data_offline = spl_dieci[0];
                 leggi_edizione_dieci_lotto_concorso_offline = spl_dieci[1];
                 string[] numeri = new string[] { spl_dieci[2], spl_dieci[3], spl_dieci[4], spl_dieci[5], spl_dieci[6], spl_dieci[7], spl_dieci[8], spl_dieci[9], spl_dieci[10], spl_dieci[11], spl_dieci[12], spl_dieci[13], spl_dieci[14], spl_dieci[15], spl_dieci[16], spl_dieci[17], spl_dieci[18], spl_dieci[19], spl_dieci[20], spl_dieci[21], spl_dieci[22] };
