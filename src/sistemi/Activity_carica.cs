@@ -80,17 +80,17 @@ namespace sistemi_lite_free.sistemi
         /// </summary>
         private void Lista_ItemLongClick(object sender, AdapterView.ItemLongClickEventArgs e)
         {
-            string t = lista_s[e.Position].testo;
+            string nome = lista_s[e.Position].testo;
             AlertDialog.Builder dialogo = new AlertDialog.Builder(this);
             dialogo.SetTitle("Eliminazione Salvataggio");
-            dialogo.SetMessage("Sei sicuro di volere eliminare il salvataggio " + t + " ?");
+            dialogo.SetMessage("Sei sicuro di volere eliminare il salvataggio " + nome + " ?");
             dialogo.SetPositiveButton("SI", delegate (object senderAlert, DialogClickEventArgs args)
             {
                 try
                 {
                      // The path is built by concatenation with "/" and the fixed ".s" extension.
                      // It must match the name the save code writes.
-                     File.Delete(MainActivity.percorso_cartella_progetti + "/" + t + ".s");
+                     File.Delete(MainActivity.percorso_cartella_progetti + "/" + nome + ".s");
                    
                 }
                 catch (Exception)
@@ -155,8 +155,7 @@ namespace sistemi_lite_free.sistemi
                 Class_salvataggio sal = new Class_salvataggio();
                 // A failed load only refreshes the list, in case the file is gone, and does not
                 // navigate.
-                bool t = sal.carica(this, nome);
-                if (!t)
+                if (!sal.carica(this, nome))
                 {
                     carica_lista();
                     return;
@@ -170,8 +169,7 @@ namespace sistemi_lite_free.sistemi
                         StartActivity(typeof(Activity_visualizza_sistema));
                         break;
                     case tipo_carica.progetto:
-                        Class_elaboratore_combinazioni g = new Class_elaboratore_combinazioni();
-                        g.apri_sistema(this);
+                        new Class_elaboratore_combinazioni().apri_sistema(this);
                         break;
                 }
             }

@@ -208,31 +208,31 @@ namespace sistemi_lite_free.sistemi
             {
                 // Indices 0..4 of that static array are read, so it must hold at least five groups
                 // whenever carica is true.
-                string[] gruppo_5 = Class_elaboratore_combinazioni.numeri[0];
-                string[] gruppo_6 = Class_elaboratore_combinazioni.numeri[1];
-                string[] gruppo_7 = Class_elaboratore_combinazioni.numeri[2];
-                string[] gruppo_8 = Class_elaboratore_combinazioni.numeri[3];
-                string[] gruppo_9 = Class_elaboratore_combinazioni.numeri[4];
+                string[] gruppo_1 = Class_elaboratore_combinazioni.numeri[0];
+                string[] gruppo_2 = Class_elaboratore_combinazioni.numeri[1];
+                string[] gruppo_3 = Class_elaboratore_combinazioni.numeri[2];
+                string[] gruppo_4 = Class_elaboratore_combinazioni.numeri[3];
+                string[] gruppo_5 = Class_elaboratore_combinazioni.numeri[4];
 
+                for (int i = 0; i < gruppo_1.Length; i++)
+                {
+                    carica_numeri(gruppo_1[i]);
+                }
+                for (int i = 0; i < gruppo_2.Length; i++)
+                {
+                    carica_numeri(gruppo_2[i]);
+                }
+                for (int i = 0; i < gruppo_3.Length; i++)
+                {
+                    carica_numeri(gruppo_3[i]);
+                }
+                for (int i = 0; i < gruppo_4.Length; i++)
+                {
+                    carica_numeri(gruppo_4[i]);
+                }
                 for (int i = 0; i < gruppo_5.Length; i++)
                 {
                     carica_numeri(gruppo_5[i]);
-                }
-                for (int i = 0; i < gruppo_6.Length; i++)
-                {
-                    carica_numeri(gruppo_6[i]);
-                }
-                for (int i = 0; i < gruppo_7.Length; i++)
-                {
-                    carica_numeri(gruppo_7[i]);
-                }
-                for (int i = 0; i < gruppo_8.Length; i++)
-                {
-                    carica_numeri(gruppo_8[i]);
-                }
-                for (int i = 0; i < gruppo_9.Length; i++)
-                {
-                    carica_numeri(gruppo_9[i]);
                 }
             }
 
@@ -349,11 +349,11 @@ namespace sistemi_lite_free.sistemi
             System.GC.Collect();
         }
 
-        private void carica_numeri(string a)
+        private void carica_numeri(string numero)
         {
             // The string is a 1-based grid number; a value outside 1..90 or a non-numeric string
             // throws here.
-            int num_tmp = Convert.ToInt32(a) - 1;
+            int num_tmp = Convert.ToInt32(numero) - 1;
 
             numeri[num_tmp].SetBackgroundResource(Resource.Drawable.sistema_numeri_act_lite);
             con_numeri[num_tmp] = true;
@@ -365,37 +365,37 @@ namespace sistemi_lite_free.sistemi
         /// </summary>
         private void numeri_click(object sender, EventArgs e)
         {
-            TextView tmp = (TextView)sender;
+            TextView cella = (TextView)sender;
 
             // The cell's own text is its number, so the layout text must be 1..90.
-            int num_tmp = Convert.ToInt32(tmp.Text) - 1;
+            int num_tmp = Convert.ToInt32(cella.Text) - 1;
 
             if (con_numeri[num_tmp])
             {
-                tmp.SetBackgroundResource(Resource.Drawable.sistema_numeri_lite);
+                cella.SetBackgroundResource(Resource.Drawable.sistema_numeri_lite);
                 con_numeri[num_tmp] = false;
             }
             else
             {
-                int num = 0;
+                int selezionati = 0;
 
                 for (int i = 0; i < con_numeri.Length; i++)
                 {
                     if (con_numeri[i])
                     {
-                        num++;
+                        selezionati++;
                     }
                 }
                 // Counts the selection as it would be with this cell added.
-                num++;
+                selezionati++;
 
-                if (num <= NUMERO_COMBINAZIONI)
+                if (selezionati <= NUMERO_COMBINAZIONI)
                 {
-                    tmp.SetBackgroundResource(Resource.Drawable.sistema_numeri_act_lite);
+                    cella.SetBackgroundResource(Resource.Drawable.sistema_numeri_act_lite);
                     con_numeri[num_tmp] = true;
                 }
 
-                if (num > NUMERO_COMBINAZIONI)
+                if (selezionati > NUMERO_COMBINAZIONI)
                 {
                     Toast.MakeText(this, "Non puoi aggiungere più di " + NUMERO_COMBINAZIONI.ToString() + " numeri", ToastLength.Short).Show();
                 }
