@@ -29,10 +29,9 @@ namespace Android.Gms.Ads
         public AdSize AdSize { get; set; }
         public string AdUnitId { get; set; }
         public bool Loaded { get; private set; }
-        public bool Paused { get; private set; }
         public void LoadAd(AdRequest request) { Loaded = true; }
-        public void Resume() { Paused = false; }
-        public void Pause() { Paused = true; }
+        public void Resume() { }
+        public void Pause() { }
         public void Destroy() { Loaded = false; }
         protected override string ScreenText() => "[banner " + AdSize + " " + AdUnitId + "]";
         protected override bool Listed => Loaded;
@@ -49,18 +48,15 @@ namespace Android.Gms.Ads
         public InterstitialAd(Context context) { }
         public string AdUnitId { get; set; }
         public AdListener AdListener { get; set; }
-        public bool IsLoaded { get; private set; }
 
         public void LoadAd(AdRequest request)
         {
-            IsLoaded = true;
             AdListener?.OnAdLoaded();
         }
 
         public void Show()
         {
             Device.Print("[ad] interstitial " + AdUnitId);
-            IsLoaded = false;
             AdListener?.OnAdClosed();
         }
     }

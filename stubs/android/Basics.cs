@@ -8,7 +8,7 @@ namespace Android.OS
 {
     public class Bundle : Java.Lang.Object { }
 
-    public enum BuildVersionCodes { Lollipop = 21, M = 23 }
+    public enum BuildVersionCodes { M = 23 }
 
     public static class Build
     {
@@ -90,7 +90,6 @@ namespace Android
     {
         public static class Permission
         {
-            public const string Internet = "android.permission.INTERNET";
             public const string ReadExternalStorage = "android.permission.READ_EXTERNAL_STORAGE";
             public const string WriteExternalStorage = "android.permission.WRITE_EXTERNAL_STORAGE";
         }

@@ -36,7 +36,7 @@ namespace Android.Content
         public int Which { get; }
     }
 
-    public class Intent : Java.Lang.Object
+    public class Intent : Java.Lang.Object, Android.OS.IParcelable
     {
         public const string ActionView = "android.intent.action.VIEW";
         public const string ActionSend = "android.intent.action.SEND";
@@ -67,15 +67,9 @@ namespace Android.Content
         public static Intent CreateChooser(Intent target, string title)
         {
             var chooser = new Intent(ActionChooser);
-            chooser.PutExtra(ExtraIntent, new Wrapped(target));
+            chooser.PutExtra(ExtraIntent, target);
             chooser.PutExtra(ExtraTitle, title);
             return chooser;
-        }
-
-        internal sealed class Wrapped : Java.Lang.Object, Android.OS.IParcelable
-        {
-            public Wrapped(Intent intent) { Intent = intent; }
-            public Intent Intent { get; }
         }
     }
 }

@@ -164,7 +164,7 @@ namespace AndroidHost
         {
             if (intent.Action == Intent.ActionChooser)
             {
-                var target = ((Intent.Wrapped)intent.Extras.First(e => e.Key == Intent.ExtraIntent).Value).Intent;
+                var target = (Intent)intent.Extras.First(e => e.Key == Intent.ExtraIntent).Value;
                 string title = (string)intent.Extras.First(e => e.Key == Intent.ExtraTitle).Value;
                 return "[intent] chooser \"" + title + "\": " + Describe(target).Substring("[intent] ".Length);
             }

@@ -22,13 +22,11 @@ namespace Android.Views
 
         public Context Context { get; }
         public int Id { get; set; }
-        public ViewGroup Parent { get; internal set; }
         public ViewStates Visibility { get; set; } = ViewStates.Visible;
-        public int BackgroundResource { get; private set; }
 
         public event EventHandler Click;
 
-        public void SetBackgroundResource(int resid) { BackgroundResource = resid; }
+        public void SetBackgroundResource(int resid) { }
 
         public bool PerformClick()
         {
@@ -56,16 +54,10 @@ namespace Android.Views
 
         public ViewGroup(Context context) : base(context) { }
 
-        public int ChildCount => children.Count;
-        public View GetChildAt(int index) => children[index];
-
         public virtual void AddView(View child)
         {
-            child.Parent = this;
             children.Add(child);
         }
-
-        public void RemoveAllViews() => children.Clear();
 
         internal override View Find(int id)
         {

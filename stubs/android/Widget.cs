@@ -18,10 +18,8 @@ namespace Android.Widget
     {
         public TextView(Context context) : base(context) { }
         public string Text { get; set; } = "";
-        public Color TextColor { get; private set; } = Color.Black;
-        public float TextSize { get; private set; } = 14;
-        public void SetTextColor(Color color) { TextColor = color; }
-        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { TextSize = size; }
+        public void SetTextColor(Color color) { }
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) { }
         protected internal override string ScreenText() => Text;
     }
 
@@ -122,7 +120,6 @@ namespace Android.Widget
         {
             public ItemLongClickEventArgs(int position) { Position = position; }
             public int Position { get; }
-            public bool Handled { get; set; } = true;
         }
     }
 
@@ -159,7 +156,6 @@ namespace Android.Widget
         public TabHost(Context context) : base(context) { }
 
         public int CurrentTab { get; private set; }
-        public string CurrentTabTag => tabs.Count > 0 ? tabs[CurrentTab].Tag : null;
 
         public void Setup() { }
         public TabSpec NewTabSpec(string tag) => new TabSpec(tag);
@@ -191,9 +187,8 @@ namespace Android.Widget
         {
             internal TabSpec(string tag) { Tag = tag; }
             public string Tag { get; }
-            public string Label { get; private set; }
             internal int ContentId { get; private set; }
-            public TabSpec SetIndicator(string label, Android.Graphics.Drawables.Drawable icon) { Label = label; return this; }
+            public TabSpec SetIndicator(string label, Android.Graphics.Drawables.Drawable icon) { return this; }
             public TabSpec SetContent(int viewId) { ContentId = viewId; return this; }
         }
     }
