@@ -26,8 +26,7 @@ namespace sistemi_lite_free.sistemi
             Button button_test = view.FindViewById<Button>(Resource.Id.button_test);
 
             //anno corrente per iniziare
-            Class_tempo tm = new Class_tempo();
-            anno_test.Text = tm.anno_odierno_testo();
+            anno_test.Text = new Class_tempo().anno_odierno_testo();
 
             button_test.Click += button_test_click;
         }
